@@ -1,0 +1,33 @@
+using System.Windows.Forms;
+using System.Net.Sockets;
+using UHFTool.UHFCommond;
+using System.Timers;
+using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
+using System.Net.NetworkInformation;
+using Update_Program;
+
+namespace R101_UHFDemo
+{
+    public partial class TCPConnectDevicesDetailForm : Form
+    {
+        #region 委托
+
+        /// <summary>
+        /// Signature for marshalling a parameterless refresh onto the UI thread, since network
+        /// callbacks cannot touch controls directly.
+        /// </summary>
+        private delegate void DelegateRefreshData();
+
+        private delegate void DelegateTagIDsTimer(string mess);
+
+        public delegate void NetInvoke();
+
+        /// <summary>
+        /// Carries one string from the network thread to the UI thread.
+        /// </summary>
+        public delegate void NetInvokeTCP(string str);
+
+        #endregion
+    }
+}
