@@ -347,6 +347,14 @@ namespace R101_UHFDemo
         }
 
 
+        /// <summary>
+        /// 更新参数后从读写器重新读取参数，刷新参数设置页面
+        /// </summary>
+        private void init()
+        {
+            ReaderParam(1);
+        }
+
 
         private void button25_Click(object sender, EventArgs e)
         {

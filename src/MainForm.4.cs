@@ -5,7 +5,7 @@ using System.Threading;
 using System.Windows.Forms;
 using System.IO.Ports;
 using UHFReader;
-using R101_UHFDemo.Common;
+using Common;
 
 namespace R101_UHFDemo
 {

@@ -1,4 +1,3 @@
-using R101_UHFDemo.CommonOpt;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -9,7 +8,7 @@ using System.Runtime.InteropServices;
 using System.Threading;
 using System.Windows.Forms;
 using UHFReader;
-using R101_UHFDemo.Common;
+using Common;
 using System.Net.Sockets;
 using System.Net;
 using System.IO.Ports;

@@ -5,7 +5,6 @@ using System.Threading;
 using System.Windows.Forms;
 using UHFReader;
 using Common;
-using Common.Tools;
 
 namespace R101_UHFDemo
 {

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using UHFReader;
-using R101_UHFDemo.Common;
+using Common;
 using System.Text.RegularExpressions;
 
 namespace R101_UHFDemo

@@ -1,15 +1,13 @@
 using System.Windows.Forms;
 using System.Net.Sockets;
-using UHFTool.UHFCommond;
 using System.Timers;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using System.Net.NetworkInformation;
-using Update_Program;
 
 namespace R101_UHFDemo
 {
-    public partial class TCPConnectDevicesDetailForm : Form
+    public partial class MainForm : Form
     {
         #region 委托
 

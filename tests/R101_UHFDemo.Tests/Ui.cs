@@ -1,0 +1,167 @@
+using System;
+using System.Collections.Concurrent;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
+namespace R101_UHFDemo.Tests
+{
+    /// <summary>
+    /// Runs every test body on one UI thread, reaches the forms' private controls, clicks them
+    /// and answers the message boxes they open.
+    /// </summary>
+    public static class Ui
+    {
+        private static readonly BlockingCollection<Action> queue = new BlockingCollection<Action>();
+        private static int nextPort = 41000;
+
+        static Ui()
+        {
+            Thread thread = new Thread(() => { foreach (Action a in queue.GetConsumingEnumerable()) a(); }) { IsBackground = true };
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
+        }
+
+        /// <summary>Runs body on the UI thread and rethrows what it throws.</summary>
+        public static void Run(Action body)
+        {
+            Exception error = null;
+            ManualResetEvent done = new ManualResetEvent(false);
+            queue.Add(() =>
+            {
+                try { body(); }
+                catch (Exception ex) { error = ex; }
+                finally
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) f.Dispose();
+                    done.Set();
+                }
+            });
+            done.WaitOne();
+            if (error != null) throw new Exception(error.Message, error);
+        }
+
+        /// <summary>A port of this machine no earlier test used, so its simulated reader is new.</summary>
+        public static int NewPort()
+        {
+            return Interlocked.Increment(ref nextPort);
+        }
+
+        /// <summary>Writes a tags file of the test's own and points the stand-in at it.</summary>
+        public static void UseTags(params string[] lines)
+        {
+            string path = Path.Combine(Path.GetTempPath(), "tags_" + Guid.NewGuid().ToString("N") + ".txt");
+            File.WriteAllLines(path, lines);
+            Environment.SetEnvironmentVariable("UHF_TAGS_FILE", path);
+        }
+
+        public static T Get<T>(object form, string name)
+        {
+            FieldInfo field = form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
+            return (T)field.GetValue(form);
+        }
+
+        public static object Call(object target, string method, params object[] args)
+        {
+            return target.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public, null,
+                args.Select(a => a.GetType()).ToArray(), null).Invoke(target, args);
+        }
+
+        /// <summary>Clicks an enabled button as a user would, wherever its page is.</summary>
+        public static void Click(object form, string name)
+        {
+            Button button = Get<Button>(form, name);
+            if (!button.Enabled) throw new InvalidOperationException(name + " is disabled");
+            typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(button, new object[] { EventArgs.Empty });
+        }
+
+        public static void SetText(object form, string name, string text)
+        {
+            Get<Control>(form, name).Text = text;
+        }
+
+        public static void Pump(int ms)
+        {
+            DateTime end = DateTime.Now.AddMilliseconds(ms);
+            while (DateTime.Now < end) { Application.DoEvents(); Thread.Sleep(10); }
+        }
+
+        public static bool WaitFor(Func<bool> condition, int ms = 5000)
+        {
+            DateTime end = DateTime.Now.AddMilliseconds(ms);
+            while (!condition())
+            {
+                if (DateTime.Now > end) return false;
+                Application.DoEvents();
+                Thread.Sleep(10);
+            }
+            return true;
+        }
+
+        /// <summary>
+        /// Runs act and answers each message box it opens with answer, returning their texts;
+        /// waits up to ms after act for boxes that background threads open.
+        /// </summary>
+        public static List<string> Messages(Action act, int ms = 0, DialogResult answer = DialogResult.OK)
+        {
+            List<string> texts = new List<string>();
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
+                {
+                    FieldInfo text = box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+                    string shown = text == null ? box.Text : (string)text.GetValue(box);
+                    if (box.Tag as string == "answered") continue;
+                    box.Tag = "answered";
+                    texts.Add(shown);
+                    box.DialogResult = answer;
+                }
+            };
+            timer.Start();
+            try
+            {
+                act();
+                Pump(ms);
+            }
+            finally
+            {
+                timer.Stop();
+                timer.Dispose();
+            }
+            return texts;
+        }
+
+        /// <summary>Writes config.ini beside the program: the saved reader IPs and Chinese captions.</summary>
+        public static void Config(string readerIPs = "127.0.0.1")
+        {
+            File.WriteAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "config.ini"),
+                "[System]\nReaderIP=" + readerIPs + "\nCurrentUICulture=zh-CN\n");
+        }
+
+        /// <summary>Creates and shows the main window as Program.Main does.</summary>
+        public static MainForm ShowMain()
+        {
+            MainForm form = new MainForm();
+            form.Show();
+            Pump(200);
+            return form;
+        }
+
+        /// <summary>Shows the main window and connects it over TCP/IP to a new reader; returns the messages.</summary>
+        public static List<string> Connect(out MainForm form, int port = 0)
+        {
+            MainForm main = ShowMain();
+            form = main;
+            SetText(main, "cmbReaderIP", "127.0.0.1");
+            SetText(main, "txtReaderPort", (port == 0 ? NewPort() : port).ToString());
+            SetText(main, "txtHostPort", "5000");
+            return Messages(() => Click(main, "btnConnectReader"));
+        }
+    }
+}
