@@ -496,11 +496,11 @@ namespace R101_UHFDemo
             this.txtPower.Size = new System.Drawing.Size(130, 21);
             // label30
             this.label30.AutoSize = true;
-            this.label30.Location = new System.Drawing.Point(245, 24);
+            this.label30.Location = new System.Drawing.Point(238, 24);
             this.label30.Name = "label30";
             this.label30.Text = "读写器地址：";
             // txtReader_address
-            this.txtReader_address.Location = new System.Drawing.Point(340, 20);
+            this.txtReader_address.Location = new System.Drawing.Point(335, 20);
             this.txtReader_address.Name = "txtReader_address";
             this.txtReader_address.Size = new System.Drawing.Size(130, 21);
             // label31
@@ -521,7 +521,7 @@ namespace R101_UHFDemo
             this.comboBoxBaudRate.Size = new System.Drawing.Size(130, 20);
             // label32
             this.label32.AutoSize = true;
-            this.label32.Location = new System.Drawing.Point(245, 51);
+            this.label32.Location = new System.Drawing.Point(238, 51);
             this.label32.Name = "label32";
             this.label32.Text = "区域：";
             // comboBoxRegion
@@ -533,9 +533,9 @@ namespace R101_UHFDemo
             "欧洲(865-868MHz)",
             "韩国(917-923MHz)",
             "日本(916-921MHz)"});
-            this.comboBoxRegion.Location = new System.Drawing.Point(340, 47);
+            this.comboBoxRegion.Location = new System.Drawing.Point(335, 47);
             this.comboBoxRegion.Name = "comboBoxRegion";
-            this.comboBoxRegion.Size = new System.Drawing.Size(130, 20);
+            this.comboBoxRegion.Size = new System.Drawing.Size(140, 20);
             // label38
             this.label38.AutoSize = true;
             this.label38.Location = new System.Drawing.Point(10, 78);
@@ -558,7 +558,7 @@ namespace R101_UHFDemo
             this.combReadDuration.Size = new System.Drawing.Size(130, 20);
             // label39
             this.label39.AutoSize = true;
-            this.label39.Location = new System.Drawing.Point(245, 78);
+            this.label39.Location = new System.Drawing.Point(238, 78);
             this.label39.Name = "label39";
             this.label39.Text = "间隔时间：";
             // combReadTimes
@@ -568,7 +568,7 @@ namespace R101_UHFDemo
             "30",
             "40",
             "50"});
-            this.combReadTimes.Location = new System.Drawing.Point(340, 74);
+            this.combReadTimes.Location = new System.Drawing.Point(335, 74);
             this.combReadTimes.Name = "combReadTimes";
             this.combReadTimes.Size = new System.Drawing.Size(130, 20);
             // label33
@@ -582,12 +582,12 @@ namespace R101_UHFDemo
             this.txtNumofCard.Size = new System.Drawing.Size(130, 21);
             // checkBox_Enablebuzzer
             this.checkBox_Enablebuzzer.AutoSize = true;
-            this.checkBox_Enablebuzzer.Location = new System.Drawing.Point(245, 103);
+            this.checkBox_Enablebuzzer.Location = new System.Drawing.Point(238, 103);
             this.checkBox_Enablebuzzer.Name = "checkBox_Enablebuzzer";
             this.checkBox_Enablebuzzer.Text = "蜂鸣器";
             // checkBox_RS485_NetWork
             this.checkBox_RS485_NetWork.AutoSize = true;
-            this.checkBox_RS485_NetWork.Location = new System.Drawing.Point(340, 103);
+            this.checkBox_RS485_NetWork.Location = new System.Drawing.Point(335, 103);
             this.checkBox_RS485_NetWork.Name = "checkBox_RS485_NetWork";
             this.checkBox_RS485_NetWork.Text = "RS485组网";
             // groupBox42
@@ -650,11 +650,11 @@ namespace R101_UHFDemo
             this.txtIpinfo_address.Size = new System.Drawing.Size(130, 21);
             // label40
             this.label40.AutoSize = true;
-            this.label40.Location = new System.Drawing.Point(245, 24);
+            this.label40.Location = new System.Drawing.Point(238, 24);
             this.label40.Name = "label40";
             this.label40.Text = "子网掩码：";
             // txtIpinfo_mask
-            this.txtIpinfo_mask.Location = new System.Drawing.Point(340, 20);
+            this.txtIpinfo_mask.Location = new System.Drawing.Point(335, 20);
             this.txtIpinfo_mask.Name = "txtIpinfo_mask";
             this.txtIpinfo_mask.Size = new System.Drawing.Size(130, 21);
             // label46
@@ -668,11 +668,11 @@ namespace R101_UHFDemo
             this.txtIpinfo_gateway.Size = new System.Drawing.Size(130, 21);
             // label47
             this.label47.AutoSize = true;
-            this.label47.Location = new System.Drawing.Point(245, 51);
+            this.label47.Location = new System.Drawing.Point(238, 51);
             this.label47.Name = "label47";
             this.label47.Text = "端口：";
             // txtIpinfo_port
-            this.txtIpinfo_port.Location = new System.Drawing.Point(340, 47);
+            this.txtIpinfo_port.Location = new System.Drawing.Point(335, 47);
             this.txtIpinfo_port.Name = "txtIpinfo_port";
             this.txtIpinfo_port.Size = new System.Drawing.Size(130, 21);
             // label48
@@ -707,11 +707,11 @@ namespace R101_UHFDemo
             this.txtHardVer.Size = new System.Drawing.Size(130, 21);
             // label50
             this.label50.AutoSize = true;
-            this.label50.Location = new System.Drawing.Point(245, 24);
+            this.label50.Location = new System.Drawing.Point(238, 24);
             this.label50.Name = "label50";
             this.label50.Text = "软件版本：";
             // txtSoftVer
-            this.txtSoftVer.Location = new System.Drawing.Point(340, 20);
+            this.txtSoftVer.Location = new System.Drawing.Point(335, 20);
             this.txtSoftVer.Name = "txtSoftVer";
             this.txtSoftVer.ReadOnly = true;
             this.txtSoftVer.Size = new System.Drawing.Size(130, 21);
@@ -1726,11 +1726,11 @@ namespace R101_UHFDemo
             this.columnHeader20.Text = "次数";
             this.columnHeader20.Width = 100;
             // toolStrip1
+            this.toolStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.toolStripComboBoxChooseLanguage});
             this.toolStrip1.Location = new System.Drawing.Point(0, 0);
             this.toolStrip1.Name = "toolStrip1";
             this.toolStrip1.Size = new System.Drawing.Size(1000, 25);
-            this.toolStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.toolStripComboBoxChooseLanguage});
             // toolStripComboBoxChooseLanguage
             this.toolStripComboBoxChooseLanguage.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.toolStripComboBoxChooseLanguage.Items.AddRange(new object[] {
@@ -1741,6 +1741,8 @@ namespace R101_UHFDemo
             this.toolStripComboBoxChooseLanguage.SelectedIndexChanged += new System.EventHandler(this.toolStripComboBoxChooseLanguage_SelectedIndexChanged);
             // MainForm
             this.ClientSize = new System.Drawing.Size(1000, 680);
+            // tabControl1 stays Controls[0] (scaled by baseForm_SizeChanged) and is the only top-level control
+            // holding controls when GetAllInitInfo runs: toolStrip1 gets its combo box control at its first layout.
             this.Controls.Add(this.tabControl1);
             this.Controls.Add(this.toolStrip1);
             this.Name = "MainForm";
