@@ -214,8 +214,8 @@ namespace R101_UHFDemo
             // 
             // tabControl1
             // 
-            this.tabControl1.Controls.Add(this.tabPage2);
             this.tabControl1.Controls.Add(this.tabPage1);
+            this.tabControl1.Controls.Add(this.tabPage2);
             this.tabControl1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tabControl1.Location = new System.Drawing.Point(0, 0);
             this.tabControl1.Name = "tabControl1";
@@ -680,7 +680,7 @@ namespace R101_UHFDemo
             this.groupBox48.Controls.Add(this.radioButton_OutInterface_RS232);
             this.groupBox48.Location = new System.Drawing.Point(10, 66);
             this.groupBox48.Name = "groupBox48";
-            this.groupBox48.Size = new System.Drawing.Size(310, 44);
+            this.groupBox48.Size = new System.Drawing.Size(310, 68);
             this.groupBox48.Text = "输出接口";
             // 
             // radioButton_OutInterface_RS232
@@ -693,28 +693,28 @@ namespace R101_UHFDemo
             // radioButton_OutInterface_RS485
             // 
             this.radioButton_OutInterface_RS485.AutoSize = true;
-            this.radioButton_OutInterface_RS485.Location = new System.Drawing.Point(68, 18);
+            this.radioButton_OutInterface_RS485.Location = new System.Drawing.Point(100, 18);
             this.radioButton_OutInterface_RS485.Name = "radioButton_OutInterface_RS485";
             this.radioButton_OutInterface_RS485.Text = "RS485";
             // 
             // radioButton_OutInterface_TCP_IP
             // 
             this.radioButton_OutInterface_TCP_IP.AutoSize = true;
-            this.radioButton_OutInterface_TCP_IP.Location = new System.Drawing.Point(128, 18);
+            this.radioButton_OutInterface_TCP_IP.Location = new System.Drawing.Point(192, 18);
             this.radioButton_OutInterface_TCP_IP.Name = "radioButton_OutInterface_TCP_IP";
             this.radioButton_OutInterface_TCP_IP.Text = "TCP/IP";
             // 
             // radioButton_OutInterface_CAN
             // 
             this.radioButton_OutInterface_CAN.AutoSize = true;
-            this.radioButton_OutInterface_CAN.Location = new System.Drawing.Point(188, 18);
+            this.radioButton_OutInterface_CAN.Location = new System.Drawing.Point(8, 42);
             this.radioButton_OutInterface_CAN.Name = "radioButton_OutInterface_CAN";
             this.radioButton_OutInterface_CAN.Text = "CAN";
             // 
             // radioButton33
             // 
             this.radioButton33.AutoSize = true;
-            this.radioButton33.Location = new System.Drawing.Point(248, 18);
+            this.radioButton33.Location = new System.Drawing.Point(100, 42);
             this.radioButton33.Name = "radioButton33";
             this.radioButton33.Text = "韦根";
             // 
@@ -722,7 +722,7 @@ namespace R101_UHFDemo
             // 
             this.groupBox52.Controls.Add(this.radioButton_OutMode_standard);
             this.groupBox52.Controls.Add(this.radioButton_OutMode_simple);
-            this.groupBox52.Location = new System.Drawing.Point(10, 114);
+            this.groupBox52.Location = new System.Drawing.Point(10, 138);
             this.groupBox52.Name = "groupBox52";
             this.groupBox52.Size = new System.Drawing.Size(310, 44);
             this.groupBox52.Text = "输出格式";
@@ -745,7 +745,7 @@ namespace R101_UHFDemo
             // 
             this.groupBox19.Controls.Add(this.radioButton25);
             this.groupBox19.Controls.Add(this.radioButton24);
-            this.groupBox19.Location = new System.Drawing.Point(10, 162);
+            this.groupBox19.Location = new System.Drawing.Point(10, 186);
             this.groupBox19.Name = "groupBox19";
             this.groupBox19.Size = new System.Drawing.Size(310, 44);
             this.groupBox19.Text = "上报方式";
@@ -771,43 +771,43 @@ namespace R101_UHFDemo
             this.groupBox20.Controls.Add(this.radioButton27);
             this.groupBox20.Controls.Add(this.radioButton28);
             this.groupBox20.Controls.Add(this.radioButton26);
-            this.groupBox20.Location = new System.Drawing.Point(10, 210);
+            this.groupBox20.Location = new System.Drawing.Point(10, 234);
             this.groupBox20.Name = "groupBox20";
-            this.groupBox20.Size = new System.Drawing.Size(310, 68);
+            this.groupBox20.Size = new System.Drawing.Size(310, 92);
             this.groupBox20.Text = "上报条件";
             // 
             // radioButton26
             // 
             this.radioButton26.AutoSize = true;
-            this.radioButton26.Location = new System.Drawing.Point(8, 18);
+            this.radioButton26.Location = new System.Drawing.Point(12, 18);
             this.radioButton26.Name = "radioButton26";
             this.radioButton26.Text = "每次上报";
             // 
             // radioButton28
             // 
             this.radioButton28.AutoSize = true;
-            this.radioButton28.Location = new System.Drawing.Point(108, 18);
+            this.radioButton28.Location = new System.Drawing.Point(150, 18);
             this.radioButton28.Name = "radioButton28";
             this.radioButton28.Text = "新标签上报";
             // 
             // radioButton27
             // 
             this.radioButton27.AutoSize = true;
-            this.radioButton27.Location = new System.Drawing.Point(208, 18);
+            this.radioButton27.Location = new System.Drawing.Point(12, 42);
             this.radioButton27.Name = "radioButton27";
             this.radioButton27.Text = "标签离开上报";
             // 
             // radioButton45
             // 
             this.radioButton45.AutoSize = true;
-            this.radioButton45.Location = new System.Drawing.Point(8, 42);
+            this.radioButton45.Location = new System.Drawing.Point(150, 42);
             this.radioButton45.Name = "radioButton45";
             this.radioButton45.Text = "新标签或离开";
             // 
             // radioButton44
             // 
             this.radioButton44.AutoSize = true;
-            this.radioButton44.Location = new System.Drawing.Point(108, 42);
+            this.radioButton44.Location = new System.Drawing.Point(12, 66);
             this.radioButton44.Name = "radioButton44";
             this.radioButton44.Text = "定时上报";
             // 
@@ -815,7 +815,7 @@ namespace R101_UHFDemo
             // 
             this.groupBox49.Controls.Add(this.radioButton48);
             this.groupBox49.Controls.Add(this.radioButton47);
-            this.groupBox49.Location = new System.Drawing.Point(10, 282);
+            this.groupBox49.Location = new System.Drawing.Point(10, 330);
             this.groupBox49.Name = "groupBox49";
             this.groupBox49.Size = new System.Drawing.Size(310, 44);
             this.groupBox49.Text = "触发方式";
@@ -837,119 +837,119 @@ namespace R101_UHFDemo
             // label16
             // 
             this.label16.AutoSize = true;
-            this.label16.Location = new System.Drawing.Point(12, 336);
+            this.label16.Location = new System.Drawing.Point(12, 384);
             this.label16.Name = "label16";
             this.label16.Text = "缓存长度：";
             // 
             // txtLenofList
             // 
-            this.txtLenofList.Location = new System.Drawing.Point(122, 332);
+            this.txtLenofList.Location = new System.Drawing.Point(122, 380);
             this.txtLenofList.Name = "txtLenofList";
             this.txtLenofList.Size = new System.Drawing.Size(190, 21);
             // 
             // label19
             // 
             this.label19.AutoSize = true;
-            this.label19.Location = new System.Drawing.Point(12, 362);
+            this.label19.Location = new System.Drawing.Point(12, 410);
             this.label19.Name = "label19";
             this.label19.Text = "上报间隔：";
             // 
             // textBox12
             // 
-            this.textBox12.Location = new System.Drawing.Point(122, 358);
+            this.textBox12.Location = new System.Drawing.Point(122, 406);
             this.textBox12.Name = "textBox12";
             this.textBox12.Size = new System.Drawing.Size(190, 21);
             // 
             // label20
             // 
             this.label20.AutoSize = true;
-            this.label20.Location = new System.Drawing.Point(12, 388);
+            this.label20.Location = new System.Drawing.Point(12, 436);
             this.label20.Name = "label20";
             this.label20.Text = "触发合并时间：";
             // 
             // textBox31
             // 
-            this.textBox31.Location = new System.Drawing.Point(122, 384);
+            this.textBox31.Location = new System.Drawing.Point(122, 432);
             this.textBox31.Name = "textBox31";
             this.textBox31.Size = new System.Drawing.Size(190, 21);
             // 
             // label21
             // 
             this.label21.AutoSize = true;
-            this.label21.Location = new System.Drawing.Point(12, 414);
+            this.label21.Location = new System.Drawing.Point(12, 462);
             this.label21.Name = "label21";
             this.label21.Text = "触发延时：";
             // 
             // textBox30
             // 
-            this.textBox30.Location = new System.Drawing.Point(122, 410);
+            this.textBox30.Location = new System.Drawing.Point(122, 458);
             this.textBox30.Name = "textBox30";
             this.textBox30.Size = new System.Drawing.Size(190, 21);
             // 
             // label22
             // 
             this.label22.AutoSize = true;
-            this.label22.Location = new System.Drawing.Point(12, 440);
+            this.label22.Location = new System.Drawing.Point(12, 488);
             this.label22.Name = "label22";
             this.label22.Text = "触发保持时间：";
             // 
             // textBox33
             // 
-            this.textBox33.Location = new System.Drawing.Point(122, 436);
+            this.textBox33.Location = new System.Drawing.Point(122, 484);
             this.textBox33.Name = "textBox33";
             this.textBox33.Size = new System.Drawing.Size(190, 21);
             // 
             // label23
             // 
             this.label23.AutoSize = true;
-            this.label23.Location = new System.Drawing.Point(12, 466);
+            this.label23.Location = new System.Drawing.Point(12, 514);
             this.label23.Name = "label23";
             this.label23.Text = "主机IP：";
             // 
             // textBox43
             // 
-            this.textBox43.Location = new System.Drawing.Point(122, 462);
+            this.textBox43.Location = new System.Drawing.Point(122, 510);
             this.textBox43.Name = "textBox43";
             this.textBox43.Size = new System.Drawing.Size(190, 21);
             // 
             // label25
             // 
             this.label25.AutoSize = true;
-            this.label25.Location = new System.Drawing.Point(12, 492);
+            this.label25.Location = new System.Drawing.Point(12, 540);
             this.label25.Name = "label25";
             this.label25.Text = "主机端口：";
             // 
             // textBox44
             // 
-            this.textBox44.Location = new System.Drawing.Point(122, 488);
+            this.textBox44.Location = new System.Drawing.Point(122, 536);
             this.textBox44.Name = "textBox44";
             this.textBox44.Size = new System.Drawing.Size(190, 21);
             // 
             // checkBox_Ant
             // 
             this.checkBox_Ant.AutoSize = true;
-            this.checkBox_Ant.Location = new System.Drawing.Point(24, 518);
+            this.checkBox_Ant.Location = new System.Drawing.Point(24, 566);
             this.checkBox_Ant.Name = "checkBox_Ant";
             this.checkBox_Ant.Text = "天线1";
             // 
             // checkBox_Report_Output
             // 
             this.checkBox_Report_Output.AutoSize = true;
-            this.checkBox_Report_Output.Location = new System.Drawing.Point(162, 518);
+            this.checkBox_Report_Output.Location = new System.Drawing.Point(162, 566);
             this.checkBox_Report_Output.Name = "checkBox_Report_Output";
             this.checkBox_Report_Output.Text = "上报时输出";
             // 
             // checkBox6
             // 
             this.checkBox6.AutoSize = true;
-            this.checkBox6.Location = new System.Drawing.Point(24, 544);
+            this.checkBox6.Location = new System.Drawing.Point(24, 592);
             this.checkBox6.Name = "checkBox6";
             this.checkBox6.Text = "后台模式";
             // 
             // checkBox21
             // 
             this.checkBox21.AutoSize = true;
-            this.checkBox21.Location = new System.Drawing.Point(162, 544);
+            this.checkBox21.Location = new System.Drawing.Point(162, 592);
             this.checkBox21.Name = "checkBox21";
             this.checkBox21.Text = "TID模式";
             // 
@@ -1461,21 +1461,21 @@ namespace R101_UHFDemo
             // 
             this.radioButton6.AutoSize = true;
             this.radioButton6.Checked = true;
-            this.radioButton6.Location = new System.Drawing.Point(104, 18);
+            this.radioButton6.Location = new System.Drawing.Point(100, 18);
             this.radioButton6.Name = "radioButton6";
             this.radioButton6.Text = "EPC区";
             // 
             // radioButton7
             // 
             this.radioButton7.AutoSize = true;
-            this.radioButton7.Location = new System.Drawing.Point(198, 18);
+            this.radioButton7.Location = new System.Drawing.Point(190, 18);
             this.radioButton7.Name = "radioButton7";
             this.radioButton7.Text = "TID区";
             // 
             // radioButton8
             // 
             this.radioButton8.AutoSize = true;
-            this.radioButton8.Location = new System.Drawing.Point(292, 18);
+            this.radioButton8.Location = new System.Drawing.Point(280, 18);
             this.radioButton8.Name = "radioButton8";
             this.radioButton8.Text = "用户区";
             // 
@@ -1615,7 +1615,7 @@ namespace R101_UHFDemo
             // 
             this.rdbEpc_protect.AutoSize = true;
             this.rdbEpc_protect.Checked = true;
-            this.rdbEpc_protect.Location = new System.Drawing.Point(104, 18);
+            this.rdbEpc_protect.Location = new System.Drawing.Point(100, 18);
             this.rdbEpc_protect.Name = "rdbEpc_protect";
             this.rdbEpc_protect.Text = "EPC区";
             this.rdbEpc_protect.CheckedChanged += new System.EventHandler(this.radioButton10_CheckedChanged);
@@ -1623,7 +1623,7 @@ namespace R101_UHFDemo
             // rdbTID_protect
             // 
             this.rdbTID_protect.AutoSize = true;
-            this.rdbTID_protect.Location = new System.Drawing.Point(198, 18);
+            this.rdbTID_protect.Location = new System.Drawing.Point(190, 18);
             this.rdbTID_protect.Name = "rdbTID_protect";
             this.rdbTID_protect.Text = "TID区";
             this.rdbTID_protect.CheckedChanged += new System.EventHandler(this.radioButton11_CheckedChanged);
@@ -1631,7 +1631,7 @@ namespace R101_UHFDemo
             // rdbUser_protect
             // 
             this.rdbUser_protect.AutoSize = true;
-            this.rdbUser_protect.Location = new System.Drawing.Point(292, 18);
+            this.rdbUser_protect.Location = new System.Drawing.Point(280, 18);
             this.rdbUser_protect.Name = "rdbUser_protect";
             this.rdbUser_protect.Text = "用户区";
             this.rdbUser_protect.CheckedChanged += new System.EventHandler(this.radioButton12_CheckedChanged);

@@ -144,6 +144,7 @@ namespace R101_UHFDemo
             {
                 if (form.currentDeviceModel == device)
                 {
+                    form.BringToFront();
                     form.Activate();
                     return;
                 }
