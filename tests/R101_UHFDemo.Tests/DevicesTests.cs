@@ -4,6 +4,7 @@ using System.Linq;
 using System.Windows.Forms;
 using UHFReader;
 using Xunit;
+using static R101_UHFDemo.Tests.Ui;
 
 namespace R101_UHFDemo.Tests
 {
@@ -38,9 +39,7 @@ namespace R101_UHFDemo.Tests
 
         static List<string> Connect(TCPConnectDevicesForm devices, string ip, int port, string canIds = "")
         {
-            Ui.SetText(devices, "txtReaderIP", ip);
-            Ui.SetText(devices, "txtReaderPort", port.ToString());
-            Ui.SetText(devices, "txtCanID", canIds);
+            Set(devices, "txtReaderIP", ip, "txtReaderPort", port.ToString(), "txtCanID", canIds);
             return Ui.Messages(() => Ui.Click(devices, "btnConnect"));
         }
 
@@ -69,16 +68,6 @@ namespace R101_UHFDemo.Tests
         static List<string> Click(TCPConnectDevicesDetailForm detail, string button, int ms = 300)
         {
             return Ui.Messages(() => Ui.Click(detail, button), ms);
-        }
-
-        static string Text(Form form, string name)
-        {
-            return Ui.Get<Control>(form, name).Text;
-        }
-
-        static void Set(Form form, params string[] nameValues)
-        {
-            for (int i = 0; i < nameValues.Length; i += 2) Ui.SetText(form, nameValues[i], nameValues[i + 1]);
         }
 
         static string[] Epcs(TCPConnectDevicesDetailForm detail)
@@ -147,7 +136,7 @@ namespace R101_UHFDemo.Tests
             Ui.Run(() => InDevices(devices =>
             {
                 TCPConnectDevicesDetailForm detail = OpenReader(devices);
-                Ui.Get<RadioButton>(detail, "rdbQStatus1").Checked = true;
+                Check(detail, "rdbQStatus1");
                 Set(detail, "txtInitQ", "9", "txtSession", "4");
                 Assert.Equal(new[] { "Session超出范围，应输入0到3的整数" }, Click(detail, "btnSetInvParam"));
                 Set(detail, "txtSession", "3");
@@ -217,7 +206,7 @@ namespace R101_UHFDemo.Tests
             {
                 TCPConnectDevicesDetailForm detail = OpenReader(devices);
                 Click(detail, "btnInventory");
-                Ui.Get<RadioButton>(detail, "radioButton8").Checked = true;
+                Check(detail, "radioButton8");
                 Set(detail, "txtAddress_TagData", "2", "txtLengthTagData", "4", "txtAccessPassword", "00000000", "txtWrittenData", "A1B2C3D4");
                 Assert.Equal(new[] { "写标签成功" }, Click(detail, "btnWriteData"));
                 Set(detail, "txtAddress_TagData", "0", "txtLengthTagData", "8");
@@ -228,11 +217,11 @@ namespace R101_UHFDemo.Tests
                 Click(detail, "btnClearReadWrite");
                 Assert.Empty(Ui.Get<ListBox>(detail, "listBox1").Items);
 
-                Ui.Get<RadioButton>(detail, "rdbUser_protect").Checked = true;
-                Ui.Get<RadioButton>(detail, "rdbWriteable_securedState").Checked = true;
+                Check(detail, "rdbUser_protect");
+                Check(detail, "rdbWriteable_securedState");
                 Set(detail, "txtAccess_PassWord", "00000000");
                 Assert.Equal(new[] { "设置标签写保护成功" }, Click(detail, "btnSetProtect"));
-                Ui.Get<RadioButton>(detail, "radioButton5").Checked = true;
+                Check(detail, "radioButton5");
                 Set(detail, "txtAddress_TagData", "0", "txtLengthTagData", "4", "txtWrittenData", "00000000");
                 Assert.Equal(new[] { "写标签成功" }, Click(detail, "btnWriteData"));
                 Set(detail, "txtKiller_PassWord", "00000000");

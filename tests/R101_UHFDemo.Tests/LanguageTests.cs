@@ -15,7 +15,7 @@ namespace R101_UHFDemo.Tests
                 ToolStripComboBox language = Ui.Get<ToolStripComboBox>(form, "toolStripComboBoxChooseLanguage");
                 Button connect = Ui.Get<Button>(form, "btnConnectReader");
                 ColumnHeader row = Ui.Get<ListView>(form, "listView1").Columns[0];
-                Ui.SetText(form, "cmbReaderIP", "");
+                Ui.Set(form, "cmbReaderIP", "");
                 try
                 {
                     language.SelectedItem = "English";

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
+using static R101_UHFDemo.Tests.Ui;
 
 namespace R101_UHFDemo.Tests
 {
@@ -16,29 +17,15 @@ namespace R101_UHFDemo.Tests
         {
             Ui.Config();
             Ui.UseTags(EpcA + " E2801100 00112233AABBCCDD", EpcB);
-            MainForm form;
-            Assert.Empty(Ui.Connect(out form));
+            MainForm form = Ui.ShowMain();
+            Set(form, "cmbReaderIP", "127.0.0.1", "txtReaderPort", Ui.NewPort().ToString(), "txtHostPort", "5000");
+            Assert.Empty(Click(form, "btnConnectReader"));
             return form;
         }
 
         static List<string> Click(MainForm form, string button, int ms = 0, DialogResult answer = DialogResult.OK)
         {
             return Ui.Messages(() => Ui.Click(form, button), ms, answer);
-        }
-
-        static string Text(MainForm form, string name)
-        {
-            return Ui.Get<Control>(form, name).Text;
-        }
-
-        static void Set(MainForm form, params string[] nameValues)
-        {
-            for (int i = 0; i < nameValues.Length; i += 2) Ui.SetText(form, nameValues[i], nameValues[i + 1]);
-        }
-
-        static void Check(MainForm form, string radio)
-        {
-            Ui.Get<RadioButton>(form, radio).Checked = true;
         }
 
         /// <summary>Inventories once per tag so both tags are listed and selectable.</summary>

@@ -66,12 +66,6 @@ namespace R101_UHFDemo.Tests
             return (T)field.GetValue(form);
         }
 
-        public static object Call(object target, string method, params object[] args)
-        {
-            return target.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public, null,
-                args.Select(a => a.GetType()).ToArray(), null).Invoke(target, args);
-        }
-
         /// <summary>Clicks an enabled button as a user would, wherever its page is.</summary>
         public static void Click(object form, string name)
         {
@@ -80,9 +74,20 @@ namespace R101_UHFDemo.Tests
             typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(button, new object[] { EventArgs.Empty });
         }
 
-        public static void SetText(object form, string name, string text)
+        public static string Text(object form, string name)
         {
-            Get<Control>(form, name).Text = text;
+            return Get<Control>(form, name).Text;
+        }
+
+        /// <summary>Types each value into the named field: Set(form, "txtPower", "20", ...).</summary>
+        public static void Set(object form, params string[] nameValues)
+        {
+            for (int i = 0; i < nameValues.Length; i += 2) Get<Control>(form, nameValues[i]).Text = nameValues[i + 1];
+        }
+
+        public static void Check(object form, string radio)
+        {
+            Get<RadioButton>(form, radio).Checked = true;
         }
 
         public static void Pump(int ms)
@@ -151,17 +156,6 @@ namespace R101_UHFDemo.Tests
             form.Show();
             Pump(200);
             return form;
-        }
-
-        /// <summary>Shows the main window and connects it over TCP/IP to a new reader; returns the messages.</summary>
-        public static List<string> Connect(out MainForm form, int port = 0)
-        {
-            MainForm main = ShowMain();
-            form = main;
-            SetText(main, "cmbReaderIP", "127.0.0.1");
-            SetText(main, "txtReaderPort", (port == 0 ? NewPort() : port).ToString());
-            SetText(main, "txtHostPort", "5000");
-            return Messages(() => Click(main, "btnConnectReader"));
         }
     }
 }
