@@ -147,14 +147,14 @@ namespace R101_UHFDemo
 			{
 				this.RS485Address = System.Convert.ToInt32(this.txt485address.Text.Trim());
 			}
-			byte[] userData = new byte[256];//读取的结果放在这里
+			byte[] userData = new byte[System.Math.Max(256, count)];//读取的结果放在这里
 			byte[] epc = listEPC[comboBox_SelectTag.SelectedIndex].id;		//请求目标标签的EPC(可以填NULL，读取当前标签)
 			this.listBox1.Items.Clear();
 			if(UHFReader.UHFReader_VC.readTagData(this.listEPC[this.comboBox_SelectTag.SelectedIndex].len,epc,AccessPassWord,iTempMembank,offset,count,userData,RS485Address) == OK)
 			{
 				string str = BccParityUtil.ToHexString2Format(userData, "");
 				// The hex text is cut to count * 2 characters, two per byte, because the buffer
-				// holds 256 bytes. A count of 4 keeps 8 characters.
+				// holds at least 256 bytes. A count of 4 keeps 8 characters.
 				str = str.Substring(0, count * 2);
 				this.listBox1.Items.Add(str);
 			}
@@ -444,7 +444,7 @@ namespace R101_UHFDemo
 			{
 				this.RS485Address = System.Convert.ToInt32(this.txt485address.Text.Trim());
 			}
-			if(UHFReader.UHFReader_VC.lockTag(this.listEPC[this.comboBox_SelectTag.SelectedIndex].len,this.listEPC[this.comboBox_SelectTag.SelectedIndex].id,this.AccessPassWord,temp,RS485Address) == OK)
+			if(UHFReader.UHFReader_VC.lockTag(this.listEPC[this.comboBox_selectTag_protect.SelectedIndex].len,this.listEPC[this.comboBox_selectTag_protect.SelectedIndex].id,this.AccessPassWord,temp,RS485Address) == OK)
 			{
 				showMessageBox("设置标签写保护成功!");
 			}
@@ -546,7 +546,7 @@ namespace R101_UHFDemo
             UHFReader.tagReaderAutoParam parameter_Auto = new UHFReader.tagReaderAutoParam();
 
 
-            timeOut = Convert.ToInt16(this.txtIpinfo_port.Text);
+            timeOut = Convert.ToUInt16(this.txtIpinfo_port.Text);
             // Each dotted field must hold exactly four parts of 0 to 255. Fewer parts or larger
             // values throw, and button24_Click catches and reports it. These fields are parsed
             // before power and address are checked, so a bad IP is reported first.

@@ -23,8 +23,8 @@ namespace R101_UHFDemo
     {
         /// <summary>
         /// Fills the settings page from the reader: basic parameters first, then automatic-mode
-        /// parameters, then the version if type is nonzero. It returns -1 when not connected, OK on
-        /// success, or the failing SDK result, and stops at the first failed read.
+        /// parameters, then the version if type is nonzero. It returns -1 when not connected or on an
+        /// exception, OK on success, or the failing SDK result, and stops at the first failed read.
         /// </summary>
         private int ReaderParam(int type = 0)
         {
@@ -339,10 +339,10 @@ namespace R101_UHFDemo
             }
             catch (Exception ex)
             {
-                // Any exception returns the last SDK result held in res, not -1.
+                // Any exception returns -1, even when the SDK calls before it succeeded.
                 NLogHelper.Instance().Error("MainForm.ReaderParam:" + ex.Message);
                 showMessageBox("获取读写器配置异常:" + ex.Message);
-                return res;
+                return -1;
             }
         }
 
@@ -1114,10 +1114,11 @@ namespace R101_UHFDemo
                 Socket listensocket = (Socket)IA.AsyncState;
                 Socket clientsocket = listensocket.EndAccept(IA);
 
-                // A fresh array of the same length means the first receive starts from zeros.
-                Epcrecebuffer = new byte[Epcrecebuffer.Length];
+                // Each client gets an array of its own, so clients received at the same time don't
+                // mix.
+                byte[] buffer = new byte[Epcrecebuffer.Length];
 
-                clientsocket.BeginReceive(Epcrecebuffer, 0, Epcrecebuffer.Length, SocketFlags.None, new AsyncCallback(EpcReceiveCallBack), clientsocket);
+                clientsocket.BeginReceive(buffer, 0, buffer.Length, SocketFlags.None, new AsyncCallback(EpcReceiveCallBack), new object[] { clientsocket, buffer });
 
                 listensocket.BeginAccept(new AsyncCallback(BeginConnection), listensocket);
 
@@ -1130,16 +1131,19 @@ namespace R101_UHFDemo
         }
         /// <summary>
         /// Each completed receive is handed to the UI thread as text, then the next receive is
-        /// started on the same client.
+        /// started on the same client; a client that has closed is closed here too.
         /// </summary>
         private void EpcReceiveCallBack(IAsyncResult result)
         {
             try
             {
-                Socket clientsocket = (Socket)result.AsyncState;
+                object[] state = (object[])result.AsyncState;
+                Socket clientsocket = (Socket)state[0];
+                byte[] buffer = (byte[])state[1];
                 int revnum = clientsocket.EndReceive(result);
-                string epc = Encoding.ASCII.GetString(Epcrecebuffer);
-                // A count of 0 means nothing was read, so no tag is posted for it.
+                string epc = Encoding.ASCII.GetString(buffer, 0, revnum);
+                // A count of 0 means the client closed the connection, so no tag is posted for it
+                // and the socket is closed instead of read again.
                 if (revnum > 0)
                 {
                     NetInvokeTCP netinvoke = new NetInvokeTCP(addAutoNewTag);
@@ -1147,11 +1151,14 @@ namespace R101_UHFDemo
                     // the socket callback.
                     this.BeginInvoke(netinvoke, new object[] { epc });
                 }
+                else
+                {
+                    clientsocket.Close();
+                    return;
+                }
                 Thread.Sleep(20);
-                // The text for this read was taken before the buffer is replaced, and the next
-                // read starts from zeros.
-                Epcrecebuffer = new byte[Epcrecebuffer.Length];
-                clientsocket.BeginReceive(Epcrecebuffer, 0, Epcrecebuffer.Length, SocketFlags.None, new AsyncCallback(EpcReceiveCallBack), clientsocket);
+                // The text for this read was taken, so the next read fills the same array.
+                clientsocket.BeginReceive(buffer, 0, buffer.Length, SocketFlags.None, new AsyncCallback(EpcReceiveCallBack), state);
             }
             catch (Exception ex)
             {

@@ -1129,6 +1129,8 @@ namespace R101_UHFDemo
                 }
                 else
                 {
+                    btnList_Tag_ID.Enabled = true;
+                    btnInventory.Enabled = true;
                     btnInventoryContinue.Enabled = true;
                     showMessageBox("连续寻卡失败");
                 }

@@ -696,6 +696,8 @@ namespace R101_UHFDemo
             if (UHFReader_VC.inventorySelectStart(strLen, srt_byte, StartBit, DataLenth, RS485Address) != OK)
             {
                 btnList_Tag_ID.Enabled = true;
+                btnInventory.Enabled = true;
+                btnInventoryContinue.Enabled = true;
                 showMessageBox("筛选标签失败");
                 return;
             }

@@ -478,7 +478,7 @@ namespace R101_UHFDemo
             }
 
             // The scan buttons stay disabled until showStopINVENTORY re-enables them. When the
-            // start call fails, only the list button is re-enabled here.
+            // start call fails, they are re-enabled here.
             this.btnList_Tag_ID.Enabled = false;
             this.btnInventory.Enabled = false;
             this.btnInventoryContinue.Enabled = false;
@@ -488,6 +488,8 @@ namespace R101_UHFDemo
             if (recv != this.OK)
             {
                 this.btnList_Tag_ID.Enabled = true;
+                this.btnInventory.Enabled = true;
+                this.btnInventoryContinue.Enabled = true;
                 showMessageBox("筛选标签失败");
                 return;
             }
@@ -1013,7 +1015,7 @@ namespace R101_UHFDemo
 
 
             }
-            int recv = r101l_api.lockTag(currentDeviceModel.FD, this.listEPC[comboBox_SelectTag.SelectedIndex].len, this.listEPC[comboBox_SelectTag.SelectedIndex].id, this.AccessPassWord, protect_type, currentDeviceModel.ID);
+            int recv = r101l_api.lockTag(currentDeviceModel.FD, this.listEPC[comboBox_selectTag_protect.SelectedIndex].len, this.listEPC[comboBox_selectTag_protect.SelectedIndex].id, this.AccessPassWord, protect_type, currentDeviceModel.ID);
             if (recv != this.OK)
             {
                 showMessageBox("设置标签写保护 接口调用失败!");

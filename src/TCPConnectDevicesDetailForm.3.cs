@@ -32,9 +32,9 @@ namespace R101_UHFDemo
             string s;
             UHFReader.tagReaderBasicParam tagReaderParam = new UHFReader.tagReaderBasicParam();
             UHFReader.tagReaderAutoParam tagReaderAutoParam = new UHFReader.tagReaderAutoParam();
-            // Convert.ToInt16 caps the port at 32767; larger text throws. The value is later split
+            // Convert.ToUInt16 takes ports 0 to 65535; larger text throws. The value is later split
             // into a high and a low byte.
-            interfaceNumber = Convert.ToInt16(txtIpinfo_port.Text);
+            interfaceNumber = Convert.ToUInt16(txtIpinfo_port.Text);
 
             // Each address needs at least four dot-separated parts, each 0 to 255. Parts after the
             // fourth are ignored.
@@ -695,8 +695,8 @@ namespace R101_UHFDemo
             for (i = 0; i < len; i++)
             {
                 string temp;
-                // "X" has no zero padding, so 0x05 is shown as "5" rather than "05".
-                temp = prefilterData[i].ToString("X");
+                // "X2" pads with a zero, so 0x05 is shown as "05" and parses back two digits a byte.
+                temp = prefilterData[i].ToString("X2");
                 data = data + temp;
             }
             textBox15.Text = data;

@@ -100,8 +100,8 @@ namespace R101_UHFDemo
                     return;
                 }
 
-                // The scan buttons stay disabled while scanning runs. On a failed start only the
-                // continuous-scan button is enabled again.
+                // The scan buttons stay disabled while scanning runs. On a failed start they are
+                // enabled again.
                 btnList_Tag_ID.Enabled = false;
                 btnInventory.Enabled = false;
                 btnInventoryContinue.Enabled = false;
@@ -109,6 +109,8 @@ namespace R101_UHFDemo
 
                 if (r101l_api.inventoryStart(currentDeviceModel.FD, currentDeviceModel.ID) != 0)
                 {
+                    btnList_Tag_ID.Enabled = true;
+                    btnInventory.Enabled = true;
                     btnInventoryContinue.Enabled = true;
                     showMessageBox("连续寻卡失败");
                 }

@@ -612,6 +612,9 @@ namespace R101_UHFDemo
                     { ///开启连续扫描
                         if (err_code != 0)
                         {
+                            btnList_Tag_ID.Enabled = true;
+                            btnInventory.Enabled = true;
+                            btnInventoryContinue.Enabled = true;
                             showMessageBox("循环扫描或筛选失败");
                             return;
                         }
@@ -644,17 +647,15 @@ namespace R101_UHFDemo
                             return;
                         }
                         Int32 m_nLen1;
-                        // The length is taken from the text box when the reply arrives, not when
-                        // the read was sent. Non-numeric text throws FormatException. A value
-                        // above 256 makes Marshal.Copy throw. Either way the outer catch logs it
-                        // and nothing is listed.
-                        m_nLen1 = Int32.Parse(txtLengthTagData.Text.Trim());
-                        byte[] recebuffer1 = new byte[256];
+                        // The length is the one the reply carries, whatever the text box holds
+                        // when it arrives.
+                        m_nLen1 = length;
+                        byte[] recebuffer1 = new byte[Math.Max(256, m_nLen1)];
                         Marshal.Copy(data_IntPtr, recebuffer1, 0, m_nLen1);
                         string m_display;
                         m_display = BccParityUtil.ToHexString2Format(recebuffer1, "");
                         // Each byte becomes two hex characters, so 4 bytes keep the first 8
-                        // characters, and the zero tail of the 256-byte buffer is cut off.
+                        // characters, and the zero tail of the buffer is cut off.
                         m_display = m_display.Substring(0, m_nLen1 * 2);
                         listBox1.Items.Add(m_display);
                     }

@@ -119,12 +119,13 @@ namespace R101_UHFDemo.Tests
                 TCPConnectDevicesDetailForm detail = OpenReader(devices);
                 Set(detail, "txtPower", "4");
                 Assert.Equal(new[] { "【发射功率】请输入5到30的整数!" }, Click(detail, "btnSettingstParameter"));
-                Set(detail, "txtPower", "18", "combReadDuration", "70");
+                Set(detail, "txtPower", "18", "combReadDuration", "70", "txtIpinfo_port", "40001");
                 Assert.Equal(new[] { "更新参数成功" }, Click(detail, "btnSettingstParameter", 3500));
                 Set(detail, "txtPower", "", "combReadDuration", "");
                 Assert.Equal(new[] { "获取读写器参数成功" }, Click(detail, "btnGetParameter"));
                 Assert.Equal("18", Text(detail, "txtPower"));
                 Assert.Equal("70", Text(detail, "combReadDuration"));
+                Assert.Equal("40001", Text(detail, "txtIpinfo_port"));
                 Assert.Equal(new[] { "确定要恢复出厂设置吗?", "恢复出厂参数成功" }, Click(detail, "button29", 3500));
                 Assert.Equal("26", Text(detail, "txtPower"));
             }));
@@ -209,7 +210,9 @@ namespace R101_UHFDemo.Tests
                 Check(detail, "radioButton8");
                 Set(detail, "txtAddress_TagData", "2", "txtLengthTagData", "4", "txtAccessPassword", "00000000", "txtWrittenData", "A1B2C3D4");
                 Assert.Equal(new[] { "写标签成功" }, Click(detail, "btnWriteData"));
-                Set(detail, "txtAddress_TagData", "0", "txtLengthTagData", "8");
+                Set(detail, "txtAddress_TagData", "0", "txtLengthTagData", "4");
+                Assert.Empty(Ui.Messages(() => { Ui.Click(detail, "btnReadData"); Set(detail, "txtLengthTagData", "8"); }, 300));
+                Assert.Equal(new[] { "0011A1B2" }, Ui.Get<ListBox>(detail, "listBox1").Items.Cast<string>());
                 Assert.Empty(Click(detail, "btnReadData"));
                 Assert.Equal(new[] { "0011A1B2C3D46677" }, Ui.Get<ListBox>(detail, "listBox1").Items.Cast<string>());
                 Set(detail, "txtAddress_TagData", "6", "txtLengthTagData", "4");

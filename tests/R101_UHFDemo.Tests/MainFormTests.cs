@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Net.Sockets;
+using System.Text;
 using System.Windows.Forms;
 using Xunit;
 using static R101_UHFDemo.Tests.Ui;
@@ -16,7 +18,7 @@ namespace R101_UHFDemo.Tests
         static MainForm Connected()
         {
             Ui.Config();
-            Ui.UseTags(EpcA + " E2801100 00112233AABBCCDD", EpcB);
+            Ui.UseTags(EpcA + " E2801100 00112233AABBCCDD", EpcB + " E2801100 " + new string('5', 520));
             MainForm form = Ui.ShowMain();
             Set(form, "cmbReaderIP", "127.0.0.1", "txtReaderPort", Ui.NewPort().ToString(), "txtHostPort", "5000");
             Assert.Empty(Click(form, "btnConnectReader"));
@@ -92,6 +94,9 @@ namespace R101_UHFDemo.Tests
                 Assert.Empty(Click(form, "btnConnectReader"));
                 Assert.Equal(1, Ui.Get<TabControl>(form, "tabControl1").SelectedIndex);
                 Assert.Equal("1", Text(form, "txtReader_address"));
+                Set(form, "txt485address", "2", "txtTag_Data", "0A01", "txtAddress_Tag_Data", "10", "txtLength_Tag_Data", "2");
+                Assert.Equal(new[] { "筛选标签失败" }, Click(form, "btnList_Tag_ID"));
+                Assert.True(Ui.Get<Button>(form, "btnInventory").Enabled && Ui.Get<Button>(form, "btnInventoryContinue").Enabled);
                 Click(form, "btnDisConnectReader");
             });
         }
@@ -311,6 +316,10 @@ namespace R101_UHFDemo.Tests
                 Assert.Equal(new[] { "00115A6BAABB" }, result.Items.Cast<string>());
                 Set(form, "txtAddress_TagData", "6", "txtLengthTagData", "4");
                 Assert.Equal(new[] { "读取标签失败" }, Click(form, "btnReadData"));
+                Ui.Get<ComboBox>(form, "comboBox3").SelectedIndex = 1;
+                Set(form, "txtAddress_TagData", "0", "txtLengthTagData", "258");
+                Assert.Empty(Click(form, "btnReadData"));
+                Assert.Equal(new[] { new string('5', 516) }, result.Items.Cast<string>());
                 Click(form, "btnClearReadWrite");
                 Assert.Empty(result.Items);
                 Assert.Equal("", Text(form, "txtWrittenData"));
@@ -382,6 +391,24 @@ namespace R101_UHFDemo.Tests
                     Assert.Equal(new[] { EpcB, EpcA }, auto.Items.Cast<ListViewItem>().Select(i => i.SubItems[1].Text).OrderBy(s => s, StringComparer.Ordinal));
                     Assert.Equal(new[] { "自动模式工作时，不允许切换页面" }, Ui.Messages(() => tabs.SelectedIndex = 0));
                     Assert.Equal(3, tabs.SelectedIndex);
+                    if (run == 0)
+                    {
+                        // Two more readers push to the same listener, one after the other, then the second hangs up.
+                        using (Socket one = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp), two = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp))
+                        {
+                            one.Connect("127.0.0.1", hostPort);
+                            two.Connect("127.0.0.1", hostPort);
+                            Ui.Pump(300);
+                            one.Send(Encoding.ASCII.GetBytes("#1,1,0,-60,2,C0C1#"));
+                            Ui.Pump(300);
+                            two.Send(Encoding.ASCII.GetBytes("#1,1,0,-61,2,C2C3#"));
+                            two.Shutdown(SocketShutdown.Send);
+                            two.ReceiveTimeout = 3000;
+                            Assert.Equal(0, two.Receive(new byte[1]));
+                        }
+                        Assert.True(Ui.WaitFor(() => auto.Items.Count == 4));
+                        Assert.Equal(new[] { "C0C1", "C2C3" }, auto.Items.Cast<ListViewItem>().Skip(2).Select(i => i.SubItems[1].Text).OrderBy(s => s, StringComparer.Ordinal));
+                    }
                     Click(form, "btnStopAuto", 500);
                     Assert.True(Ui.WaitFor(() => Ui.Get<Button>(form, "button11").Enabled));
                     Ui.Pump(1500);
