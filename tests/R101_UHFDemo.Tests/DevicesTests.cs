@@ -65,9 +65,23 @@ namespace R101_UHFDemo.Tests
             return Open(devices, Rows(devices).Items.Count - 1);
         }
 
-        static List<string> Click(TCPConnectDevicesDetailForm detail, string button, int ms = 300)
+        static List<string> Click(TCPConnectDevicesDetailForm detail, string button, int ms = 0)
         {
-            return Ui.Messages(() => Ui.Click(detail, button), ms);
+            return Ui.Messages(() => { Ui.Click(detail, button); Settle(detail); }, ms);
+        }
+
+        /// <summary>
+        /// Waits until the stand-in has delivered each reply queued so far: it answers in order, so
+        /// a marker sent for a CAN ID that no window shows comes back after them.
+        /// </summary>
+        static void Settle(TCPConnectDevicesDetailForm detail)
+        {
+            bool back = false;
+            CallBackFun marker = (fd, id, cmd, err, len, data) => back |= id == 255;
+            CommonHelper.tCPConnectDevicesForm.SendCallBack += marker;
+            r101l_api.getReaderVersion(detail.currentDeviceModel.FD, 255);
+            Assert.True(Ui.WaitFor(() => back, 30000));
+            CommonHelper.tCPConnectDevicesForm.SendCallBack -= marker;
         }
 
         static string[] Epcs(TCPConnectDevicesDetailForm detail)
@@ -120,13 +134,14 @@ namespace R101_UHFDemo.Tests
                 Set(detail, "txtPower", "4");
                 Assert.Equal(new[] { "【发射功率】请输入5到30的整数!" }, Click(detail, "btnSettingstParameter"));
                 Set(detail, "txtPower", "18", "combReadDuration", "70", "txtIpinfo_port", "40001");
-                Assert.Equal(new[] { "更新参数成功" }, Click(detail, "btnSettingstParameter", 3500));
+                Assert.Equal(new[] { "更新参数成功" }, Click(detail, "btnSettingstParameter"));
                 Set(detail, "txtPower", "", "combReadDuration", "");
                 Assert.Equal(new[] { "获取读写器参数成功" }, Click(detail, "btnGetParameter"));
                 Assert.Equal("18", Text(detail, "txtPower"));
                 Assert.Equal("70", Text(detail, "combReadDuration"));
                 Assert.Equal("40001", Text(detail, "txtIpinfo_port"));
-                Assert.Equal(new[] { "确定要恢复出厂设置吗?", "恢复出厂参数成功" }, Click(detail, "button29", 3500));
+                Assert.Equal(new[] { "确定要恢复出厂设置吗?", "恢复出厂参数成功" }, Click(detail, "button29"));
+                Settle(detail);
                 Assert.Equal("26", Text(detail, "txtPower"));
             }));
         }
@@ -211,7 +226,7 @@ namespace R101_UHFDemo.Tests
                 Set(detail, "txtAddress_TagData", "2", "txtLengthTagData", "4", "txtAccessPassword", "00000000", "txtWrittenData", "A1B2C3D4");
                 Assert.Equal(new[] { "写标签成功" }, Click(detail, "btnWriteData"));
                 Set(detail, "txtAddress_TagData", "0", "txtLengthTagData", "4");
-                Assert.Empty(Ui.Messages(() => { Ui.Click(detail, "btnReadData"); Set(detail, "txtLengthTagData", "8"); }, 300));
+                Assert.Empty(Ui.Messages(() => { Ui.Click(detail, "btnReadData"); Set(detail, "txtLengthTagData", "8"); Settle(detail); }));
                 Assert.Equal(new[] { "0011A1B2" }, Ui.Get<ListBox>(detail, "listBox1").Items.Cast<string>());
                 Assert.Empty(Click(detail, "btnReadData"));
                 Assert.Equal(new[] { "0011A1B2C3D46677" }, Ui.Get<ListBox>(detail, "listBox1").Items.Cast<string>());

@@ -375,7 +375,7 @@ namespace R101_UHFDemo.Tests
             {
                 MainForm form = Connected();
                 TabControl tabs = Ui.Get<TabControl>(form, "tabControl1");
-                Assert.Equal(new[] { "请先把【工作模式】设置为自动" }, Ui.Messages(() => tabs.SelectedIndex = 3, 800));
+                Assert.Equal(new[] { "请先把【工作模式】设置为自动" }, Ui.Messages(() => { tabs.SelectedIndex = 3; Ui.WaitFor(() => tabs.SelectedIndex == 1); }));
                 Assert.Equal(1, tabs.SelectedIndex);
                 int hostPort = Ui.NewPort();
                 Check(form, "radioButton_workMode_auto");

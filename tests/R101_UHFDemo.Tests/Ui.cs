@@ -19,6 +19,9 @@ namespace R101_UHFDemo.Tests
     {
         private static readonly BlockingCollection<Action> queue = new BlockingCollection<Action>();
         private static int nextPort = 41000;
+        private static List<string> collecting;
+        private static DialogResult answer;
+        private static bool hung;
 
         static Ui()
         {
@@ -27,23 +30,52 @@ namespace R101_UHFDemo.Tests
             thread.Start();
         }
 
-        /// <summary>Runs body on the UI thread and rethrows what it throws.</summary>
+        /// <summary>
+        /// Runs body on the UI thread and rethrows what it throws. Message boxes are answered all
+        /// along: those opened outside Messages fail the test instead of blocking it, and a test that
+        /// still blocks fails after two minutes, as do the tests queued behind it.
+        /// </summary>
         public static void Run(Action body)
         {
+            if (hung) throw new InvalidOperationException("The UI thread is still blocked by an earlier test");
             Exception error = null;
             ManualResetEvent done = new ManualResetEvent(false);
             queue.Add(() =>
             {
+                List<string> unexpected = new List<string>();
+                System.Windows.Forms.Timer boxes = new System.Windows.Forms.Timer { Interval = 50 };
+                boxes.Tick += (s, e) => Answer(unexpected);
+                boxes.Start();
                 try { body(); }
                 catch (Exception ex) { error = ex; }
                 finally
                 {
                     foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) f.Dispose();
+                    boxes.Stop();
+                    boxes.Dispose();
+                    if (error == null && unexpected.Count > 0) error = new Exception("Unexpected message boxes: " + string.Join(" | ", unexpected));
                     done.Set();
                 }
             });
-            done.WaitOne();
+            if (!done.WaitOne(TimeSpan.FromMinutes(2)))
+            {
+                hung = true;
+                throw new TimeoutException("The test did not finish within two minutes");
+            }
             if (error != null) throw new Exception(error.Message, error);
+        }
+
+        /// <summary>Closes each open message box with the answer Messages asked for, noting its text.</summary>
+        private static void Answer(List<string> unexpected)
+        {
+            foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
+            {
+                if (box.Tag as string == "answered") continue;
+                FieldInfo text = box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+                box.Tag = "answered";
+                (collecting ?? unexpected).Add(text == null ? box.Text : (string)text.GetValue(box));
+                box.DialogResult = collecting == null ? DialogResult.OK : answer;
+            }
         }
 
         /// <summary>A port of this machine no earlier test used, so its simulated reader is new.</summary>
@@ -115,20 +147,8 @@ namespace R101_UHFDemo.Tests
         public static List<string> Messages(Action act, int ms = 0, DialogResult answer = DialogResult.OK)
         {
             List<string> texts = new List<string>();
-            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
-            {
-                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
-                {
-                    FieldInfo text = box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
-                    string shown = text == null ? box.Text : (string)text.GetValue(box);
-                    if (box.Tag as string == "answered") continue;
-                    box.Tag = "answered";
-                    texts.Add(shown);
-                    box.DialogResult = answer;
-                }
-            };
-            timer.Start();
+            collecting = texts;
+            Ui.answer = answer;
             try
             {
                 act();
@@ -136,8 +156,7 @@ namespace R101_UHFDemo.Tests
             }
             finally
             {
-                timer.Stop();
-                timer.Dispose();
+                collecting = null;
             }
             return texts;
         }
