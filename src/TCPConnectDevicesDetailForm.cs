@@ -509,10 +509,11 @@ namespace R101_UHFDemo
                     NLogHelper.Instance().Error("RealCallbackFun正在关闭窗体,停止接收回调信息 ");
                     return;
                 }
-                // Invoke waits for the delegate to finish, so data_IntPtr is read before this
+                // EndInvoke waits for the delegate to finish, so data_IntPtr is read before this
                 // method returns to its caller. An exception thrown inside the delegate is
-                // rethrown here and ends up in the catch below.
-                this.Invoke(new Action(() =>
+                // rethrown here and ends up in the catch below. BeginInvoke always runs it on the
+                // UI thread, even while the window is still loading, where Invoke may run it here.
+                this.EndInvoke(this.BeginInvoke(new Action(() =>
                 {
                     if (cmd == Cmd.TEST)
                     { //测试
@@ -833,7 +834,7 @@ namespace R101_UHFDemo
                             }
                         }
                     }
-                }));
+                })));
             }catch (Exception ex) 
             {
                 NLogHelper.Instance().Error("TCPConnectDevicesDetailForm.RealCallbackFun:" + ex.Message);

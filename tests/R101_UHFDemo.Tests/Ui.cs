@@ -25,6 +25,8 @@ namespace R101_UHFDemo.Tests
 
         static Ui()
         {
+            // A control touched off its own thread throws instead of corrupting the display's memory.
+            Control.CheckForIllegalCrossThreadCalls = true;
             Thread thread = new Thread(() => { foreach (Action a in queue.GetConsumingEnumerable()) a(); }) { IsBackground = true };
             thread.SetApartmentState(ApartmentState.STA);
             thread.Start();
