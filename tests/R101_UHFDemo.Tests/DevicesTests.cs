@@ -141,6 +141,7 @@ namespace R101_UHFDemo.Tests
                 Assert.Equal("70", Text(detail, "combReadDuration"));
                 Assert.Equal("40001", Text(detail, "txtIpinfo_port"));
                 Assert.Equal(new[] { "确定要恢复出厂设置吗?", "恢复出厂参数成功" }, Click(detail, "button29"));
+                // The reset reply asks for the settings again, after Click's marker went out.
                 Settle(detail);
                 Assert.Equal("26", Text(detail, "txtPower"));
             }));
