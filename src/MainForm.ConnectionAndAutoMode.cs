@@ -361,7 +361,7 @@ namespace R101_UHFDemo
 
         }
 
-        private void button26_Click(object sender, EventArgs e)
+        private void btnConnectReader_Click(object sender, EventArgs e)
         {
             ConnectReader();
         }
@@ -559,7 +559,7 @@ namespace R101_UHFDemo
         }
 
 
-        private void button27_Click(object sender, EventArgs e)
+        private void btnDisConnectReader_Click(object sender, EventArgs e)
         {
             disConnectReader();
         }
@@ -1072,7 +1072,7 @@ namespace R101_UHFDemo
                     // localized wording shown here.
                     if (ex.Message.Contains("地址无效"))
                     {
-                        button15_Click(null, null);
+                        btnStopAuto_Click(null, null);
                         showMessageBox("请检查【参数设置】页面的主机地址是否是本机的IP");
                     }
                     else

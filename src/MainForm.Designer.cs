@@ -303,28 +303,28 @@ namespace R101_UHFDemo
             this.rdbTCP_IP.Name = "rdbTCP_IP";
             this.rdbTCP_IP.Size = new System.Drawing.Size(68, 18);
             this.rdbTCP_IP.Text = "TCP/IP";
-            this.rdbTCP_IP.CheckedChanged += new System.EventHandler(this.radioButton42_CheckedChanged);
+            this.rdbTCP_IP.CheckedChanged += new System.EventHandler(this.rdbTCP_IP_CheckedChanged);
             // rdbRS232
             this.rdbRS232.AutoSize = true;
             this.rdbRS232.Location = new System.Drawing.Point(150, 25);
             this.rdbRS232.Name = "rdbRS232";
             this.rdbRS232.Size = new System.Drawing.Size(60, 18);
             this.rdbRS232.Text = "RS232";
-            this.rdbRS232.CheckedChanged += new System.EventHandler(this.radioButton43_CheckedChanged);
+            this.rdbRS232.CheckedChanged += new System.EventHandler(this.rdbRS232_CheckedChanged);
             // rdbRS485
             this.rdbRS485.AutoSize = true;
             this.rdbRS485.Location = new System.Drawing.Point(280, 25);
             this.rdbRS485.Name = "rdbRS485";
             this.rdbRS485.Size = new System.Drawing.Size(60, 18);
             this.rdbRS485.Text = "RS485";
-            this.rdbRS485.CheckedChanged += new System.EventHandler(this.rdbrs485_CheckedChanged);
+            this.rdbRS485.CheckedChanged += new System.EventHandler(this.rdbRS485_CheckedChanged);
             // rdbCAN
             this.rdbCAN.AutoSize = true;
             this.rdbCAN.Location = new System.Drawing.Point(410, 25);
             this.rdbCAN.Name = "rdbCAN";
             this.rdbCAN.Size = new System.Drawing.Size(44, 18);
             this.rdbCAN.Text = "CAN";
-            this.rdbCAN.CheckedChanged += new System.EventHandler(this.radioButton43_CheckedChanged);
+            this.rdbCAN.CheckedChanged += new System.EventHandler(this.rdbRS232_CheckedChanged);
             // groupBox4
             this.groupBox4.Controls.Add(this.label41);
             this.groupBox4.Controls.Add(this.cmbReaderIP);
@@ -432,13 +432,13 @@ namespace R101_UHFDemo
             this.btnConnectReader.Name = "btnConnectReader";
             this.btnConnectReader.Size = new System.Drawing.Size(130, 32);
             this.btnConnectReader.Text = "连接读写器";
-            this.btnConnectReader.Click += new System.EventHandler(this.button26_Click);
+            this.btnConnectReader.Click += new System.EventHandler(this.btnConnectReader_Click);
             // btnDisConnectReader
             this.btnDisConnectReader.Location = new System.Drawing.Point(170, 305);
             this.btnDisConnectReader.Name = "btnDisConnectReader";
             this.btnDisConnectReader.Size = new System.Drawing.Size(130, 32);
             this.btnDisConnectReader.Text = "断开连接";
-            this.btnDisConnectReader.Click += new System.EventHandler(this.button27_Click);
+            this.btnDisConnectReader.Click += new System.EventHandler(this.btnDisConnectReader_Click);
             // btnTransferToMoreDevices
             this.btnTransferToMoreDevices.Location = new System.Drawing.Point(320, 305);
             this.btnTransferToMoreDevices.Name = "btnTransferToMoreDevices";
@@ -1259,7 +1259,7 @@ namespace R101_UHFDemo
             this.btnSettingstParameter.Name = "btnSettingstParameter";
             this.btnSettingstParameter.Size = new System.Drawing.Size(130, 34);
             this.btnSettingstParameter.Text = "更新参数";
-            this.btnSettingstParameter.Click += new System.EventHandler(this.button24_Click);
+            this.btnSettingstParameter.Click += new System.EventHandler(this.btnSettingstParameter_Click);
             // button29
             this.button29.Location = new System.Drawing.Point(820, 520);
             this.button29.Name = "button29";
@@ -1394,7 +1394,7 @@ namespace R101_UHFDemo
             this.btnList_Tag_ID.Name = "btnList_Tag_ID";
             this.btnList_Tag_ID.Size = new System.Drawing.Size(120, 30);
             this.btnList_Tag_ID.Text = "筛选寻卡";
-            this.btnList_Tag_ID.Click += new System.EventHandler(this.button3_Click);
+            this.btnList_Tag_ID.Click += new System.EventHandler(this.btnList_Tag_ID_Click);
             // groupBox11
             this.groupBox11.Controls.Add(this.label22);
             this.groupBox11.Controls.Add(this.comboBox3);
@@ -1503,13 +1503,13 @@ namespace R101_UHFDemo
             this.btnReadData.Name = "btnReadData";
             this.btnReadData.Size = new System.Drawing.Size(80, 26);
             this.btnReadData.Text = "读取";
-            this.btnReadData.Click += new System.EventHandler(this.button5_Click);
+            this.btnReadData.Click += new System.EventHandler(this.btnReadData_Click);
             // btnWriteData
             this.btnWriteData.Location = new System.Drawing.Point(195, 180);
             this.btnWriteData.Name = "btnWriteData";
             this.btnWriteData.Size = new System.Drawing.Size(80, 26);
             this.btnWriteData.Text = "写入";
-            this.btnWriteData.Click += new System.EventHandler(this.button6_Click);
+            this.btnWriteData.Click += new System.EventHandler(this.btnWriteData_Click);
             // btnClearReadWrite
             this.btnClearReadWrite.Location = new System.Drawing.Point(285, 180);
             this.btnClearReadWrite.Name = "btnClearReadWrite";
@@ -1558,7 +1558,7 @@ namespace R101_UHFDemo
             this.rdbPassword_protect.Name = "rdbPassword_protect";
             this.rdbPassword_protect.Size = new System.Drawing.Size(56, 18);
             this.rdbPassword_protect.Text = "密码区";
-            this.rdbPassword_protect.CheckedChanged += new System.EventHandler(this.radioButton9_CheckedChanged);
+            this.rdbPassword_protect.CheckedChanged += new System.EventHandler(this.rdbPassword_protect_CheckedChanged);
             // rdbEpc_protect
             this.rdbEpc_protect.AutoSize = true;
             this.rdbEpc_protect.Checked = true;
@@ -1566,21 +1566,21 @@ namespace R101_UHFDemo
             this.rdbEpc_protect.Name = "rdbEpc_protect";
             this.rdbEpc_protect.Size = new System.Drawing.Size(56, 18);
             this.rdbEpc_protect.Text = "EPC区";
-            this.rdbEpc_protect.CheckedChanged += new System.EventHandler(this.radioButton10_CheckedChanged);
+            this.rdbEpc_protect.CheckedChanged += new System.EventHandler(this.rdbEpc_protect_CheckedChanged);
             // rdbTID_protect
             this.rdbTID_protect.AutoSize = true;
             this.rdbTID_protect.Location = new System.Drawing.Point(190, 19);
             this.rdbTID_protect.Name = "rdbTID_protect";
             this.rdbTID_protect.Size = new System.Drawing.Size(56, 18);
             this.rdbTID_protect.Text = "TID区";
-            this.rdbTID_protect.CheckedChanged += new System.EventHandler(this.radioButton11_CheckedChanged);
+            this.rdbTID_protect.CheckedChanged += new System.EventHandler(this.rdbTID_protect_CheckedChanged);
             // rdbUser_protect
             this.rdbUser_protect.AutoSize = true;
             this.rdbUser_protect.Location = new System.Drawing.Point(280, 19);
             this.rdbUser_protect.Name = "rdbUser_protect";
             this.rdbUser_protect.Size = new System.Drawing.Size(56, 18);
             this.rdbUser_protect.Text = "用户区";
-            this.rdbUser_protect.CheckedChanged += new System.EventHandler(this.radioButton12_CheckedChanged);
+            this.rdbUser_protect.CheckedChanged += new System.EventHandler(this.rdbUser_protect_CheckedChanged);
             // groupBox17
             this.groupBox17.Controls.Add(this.rdbWriteable_anyState);
             this.groupBox17.Controls.Add(this.rdbPermanently_writeable);
@@ -1630,7 +1630,7 @@ namespace R101_UHFDemo
             this.btnSetProtect.Name = "btnSetProtect";
             this.btnSetProtect.Size = new System.Drawing.Size(110, 28);
             this.btnSetProtect.Text = "设置写保护";
-            this.btnSetProtect.Click += new System.EventHandler(this.button7_Click);
+            this.btnSetProtect.Click += new System.EventHandler(this.btnSetProtect_Click);
             // groupBox8
             this.groupBox8.Controls.Add(this.label4);
             this.groupBox8.Controls.Add(this.comboBox_SelectTag);
@@ -1665,7 +1665,7 @@ namespace R101_UHFDemo
             this.btnKillTag.Name = "btnKillTag";
             this.btnKillTag.Size = new System.Drawing.Size(110, 28);
             this.btnKillTag.Text = "毁灭标签";
-            this.btnKillTag.Click += new System.EventHandler(this.button4_Click);
+            this.btnKillTag.Click += new System.EventHandler(this.btnKillTag_Click);
             // tabPage6
             this.tabPage6.Controls.Add(this.button11);
             this.tabPage6.Controls.Add(this.btnStopAuto);
@@ -1686,7 +1686,7 @@ namespace R101_UHFDemo
             this.btnStopAuto.Name = "btnStopAuto";
             this.btnStopAuto.Size = new System.Drawing.Size(100, 28);
             this.btnStopAuto.Text = "停止自动";
-            this.btnStopAuto.Click += new System.EventHandler(this.button15_Click);
+            this.btnStopAuto.Click += new System.EventHandler(this.btnStopAuto_Click);
             // ckbReadOnly
             this.ckbReadOnly.AutoSize = true;
             this.ckbReadOnly.Location = new System.Drawing.Point(236, 14);
@@ -1741,7 +1741,7 @@ namespace R101_UHFDemo
             this.toolStripComboBoxChooseLanguage.SelectedIndexChanged += new System.EventHandler(this.toolStripComboBoxChooseLanguage_SelectedIndexChanged);
             // MainForm
             this.ClientSize = new System.Drawing.Size(1000, 680);
-            // tabControl1 stays Controls[0] (scaled by baseForm_SizeChanged) and is the only top-level control
+            // tabControl1 stays Controls[0] (scaled by MainForm_SizeChanged) and is the only top-level control
             // holding controls when GetAllInitInfo runs: toolStrip1 gets its combo box control at its first layout.
             this.Controls.Add(this.tabControl1);
             this.Controls.Add(this.toolStrip1);
@@ -1749,7 +1749,7 @@ namespace R101_UHFDemo
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "R101_UHF";
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.MainForm_FormClosing);
-            this.Load += new System.EventHandler(this.Form1_Load);
+            this.Load += new System.EventHandler(this.MainForm_Load);
             this.tabControl1.ResumeLayout(false);
             this.tabPage5.ResumeLayout(false);
             this.groupBox1.ResumeLayout(false);

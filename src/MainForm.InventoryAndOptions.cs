@@ -238,7 +238,7 @@ namespace R101_UHFDemo
 
         #region 主动模式
 
-        private void button15_Click(object sender, EventArgs e)
+        private void btnStopAuto_Click(object sender, EventArgs e)
         {
             try
             {
@@ -364,7 +364,7 @@ namespace R101_UHFDemo
             }
         }
 
-        private void radioButton42_CheckedChanged(object sender, EventArgs e)
+        private void rdbTCP_IP_CheckedChanged(object sender, EventArgs e)
         {
             //TCP/IP
             cmbReaderIP.Enabled = true;
@@ -378,7 +378,7 @@ namespace R101_UHFDemo
             btnTransferToMoreDevices.Visible = rdbTCP_IP.Checked;
         }
 
-        private void radioButton43_CheckedChanged(object sender, EventArgs e)
+        private void rdbRS232_CheckedChanged(object sender, EventArgs e)
         {
             btnTransferToMoreDevices.Visible = false;
 
@@ -944,7 +944,7 @@ namespace R101_UHFDemo
             }
         }
 
-        private void rdbrs485_CheckedChanged(object sender, EventArgs e)
+        private void rdbRS485_CheckedChanged(object sender, EventArgs e)
         {
             btnTransferToMoreDevices.Visible = false;
 

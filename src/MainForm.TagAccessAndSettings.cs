@@ -164,7 +164,7 @@ namespace R101_UHFDemo
 			}
 		}
 
-        private void button6_Click(object sender, EventArgs e)
+        private void btnWriteData_Click(object sender, EventArgs e)
         {
             this.writeTagData();
         }
@@ -347,7 +347,7 @@ namespace R101_UHFDemo
 		/// <summary>
 		/// //给非auto标签设置保护
 		/// </summary>
-		private void button7_Click(object sender, System.EventArgs e)
+		private void btnSetProtect_Click(object sender, System.EventArgs e)
 		{
 			setProtect();
 		}
@@ -454,28 +454,14 @@ namespace R101_UHFDemo
 			}
 		}
 
-		private void radioButton9_CheckedChanged(object sender, System.EventArgs e)
+		private void rdbPassword_protect_CheckedChanged(object sender, System.EventArgs e)
 		{
 		}
 
 		/// <summary>
 		/// Choosing this bank re-enables all four write-protection options.
 		/// </summary>
-		private void radioButton10_CheckedChanged(object sender, System.EventArgs e)
-		{
-			//通电永久可写入 
-			this.rdbWriteable_anyState.Enabled = true;
-			this.rdbPermanently_writeable.Enabled = true;
-			//安全状态下 允许写入
-			this.rdbWriteable_securedState.Enabled = true;
-			//安全他状态下禁止写入
-			this.rdbNever_writeable.Enabled = true;
-		}
-
-		/// <summary>
-		/// Choosing this bank re-enables all four write-protection options.
-		/// </summary>
-		private void radioButton11_CheckedChanged(object sender, System.EventArgs e)
+		private void rdbEpc_protect_CheckedChanged(object sender, System.EventArgs e)
 		{
 			//通电永久可写入 
 			this.rdbWriteable_anyState.Enabled = true;
@@ -489,7 +475,21 @@ namespace R101_UHFDemo
 		/// <summary>
 		/// Choosing this bank re-enables all four write-protection options.
 		/// </summary>
-		private void radioButton12_CheckedChanged(object sender, System.EventArgs e)
+		private void rdbTID_protect_CheckedChanged(object sender, System.EventArgs e)
+		{
+			//通电永久可写入 
+			this.rdbWriteable_anyState.Enabled = true;
+			this.rdbPermanently_writeable.Enabled = true;
+			//安全状态下 允许写入
+			this.rdbWriteable_securedState.Enabled = true;
+			//安全他状态下禁止写入
+			this.rdbNever_writeable.Enabled = true;
+		}
+
+		/// <summary>
+		/// Choosing this bank re-enables all four write-protection options.
+		/// </summary>
+		private void rdbUser_protect_CheckedChanged(object sender, System.EventArgs e)
 		{
 			//通电永久可写入 
 			this.rdbWriteable_anyState.Enabled = true;
@@ -501,7 +501,7 @@ namespace R101_UHFDemo
 		}
 		#endregion
 
-		private void button24_Click(object sender, System.EventArgs e)
+		private void btnSettingstParameter_Click(object sender, System.EventArgs e)
 		{
             try
             {
@@ -512,7 +512,7 @@ namespace R101_UHFDemo
                 // Any exception from updateParam ends up here, including parse errors in the IP,
                 // MAC, port and list length fields. It is logged with a timestamp and shown to the
                 // user.
-                NLogHelper.Instance().Error("MainForm.updateParam.button24_Click" + ex.Message + " At Time " + System.DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
+                NLogHelper.Instance().Error("MainForm.updateParam.btnSettingstParameter_Click" + ex.Message + " At Time " + System.DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
                 showMessageBox(ex.Message);
             }
 		}
@@ -523,7 +523,7 @@ namespace R101_UHFDemo
         private void updateParam()
         {
             #region[设置读写器基本参数]
-            // With no connection, the method returns silently, and button24_Click shows nothing.
+            // With no connection, the method returns silently, and btnSettingstParameter_Click shows nothing.
             if (this.connect_OK == 0)
             {
                 return;
@@ -548,7 +548,7 @@ namespace R101_UHFDemo
 
             timeOut = Convert.ToUInt16(this.txtIpinfo_port.Text);
             // Each dotted field must hold exactly four parts of 0 to 255. Fewer parts or larger
-            // values throw, and button24_Click catches and reports it. These fields are parsed
+            // values throw, and btnSettingstParameter_Click catches and reports it. These fields are parsed
             // before power and address are checked, so a bad IP is reported first.
             ip = this.txtIpinfo_address.Text.Split('.');//ip
             for (k = 0; k < 4; k++)

@@ -373,7 +373,7 @@ namespace R101_UHFDemo
         {
             InitializeComponent();
             GetAllInitInfo(this);
-            SizeChanged += new EventHandler(baseForm_SizeChanged);
+            SizeChanged += new EventHandler(MainForm_SizeChanged);
         }
 
         /// <summary>
@@ -468,7 +468,7 @@ namespace R101_UHFDemo
             }
         }
 
-        private void baseForm_SizeChanged(object sender, EventArgs e)
+        private void MainForm_SizeChanged(object sender, EventArgs e)
         {
             // Skips rescaling when nothing was recorded at construction.
             if (controlInfo.Count > 0)
@@ -479,14 +479,14 @@ namespace R101_UHFDemo
         }
 
         #region 事件
-        private void Form1_Load(object sender, EventArgs e)
+        private void MainForm_Load(object sender, EventArgs e)
         {
             // 显示程序版本
             string version = Assembly.GetExecutingAssembly().GetName().Version.ToString();
             this.Text = "R101_UHF V" + version;
 
             //记录软件启动日志记录
-            NLogHelper.Instance().Error("MainForm.Form1_Load：开始 At Time " + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
+            NLogHelper.Instance().Error("MainForm.MainForm_Load：开始 At Time " + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
 
             this.comboxSerialPort.SelectedIndex = 0;
             btnDisConnectReader.Enabled = false;
@@ -572,7 +572,7 @@ namespace R101_UHFDemo
             }
         }
 
-        private void button3_Click(object sender, EventArgs e)
+        private void btnList_Tag_ID_Click(object sender, EventArgs e)
         {
             ///筛选标签
             List_Tag_ID();
@@ -705,7 +705,7 @@ namespace R101_UHFDemo
         }
 
 
-        private void button4_Click(object sender, EventArgs e)
+        private void btnKillTag_Click(object sender, EventArgs e)
         {
             killTag();
         }
@@ -927,7 +927,7 @@ namespace R101_UHFDemo
                     break;
             }
         }
-        private void button5_Click(object sender, EventArgs e)
+        private void btnReadData_Click(object sender, EventArgs e)
         {
             readTagData();//读数据
         }

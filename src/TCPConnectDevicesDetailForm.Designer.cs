@@ -607,7 +607,7 @@ namespace R101_UHFDemo
             this.btnSettingstParameter.Name = "btnSettingstParameter";
             this.btnSettingstParameter.Size = new System.Drawing.Size(100, 30);
             this.btnSettingstParameter.Text = "更新参数";
-            this.btnSettingstParameter.Click += new System.EventHandler(this.button24_Click);
+            this.btnSettingstParameter.Click += new System.EventHandler(this.btnSettingstParameter_Click);
             // 
             // button29
             // 
@@ -1354,7 +1354,7 @@ namespace R101_UHFDemo
             this.btnList_Tag_ID.Name = "btnList_Tag_ID";
             this.btnList_Tag_ID.Size = new System.Drawing.Size(110, 25);
             this.btnList_Tag_ID.Text = "筛选寻卡";
-            this.btnList_Tag_ID.Click += new System.EventHandler(this.button3_Click);
+            this.btnList_Tag_ID.Click += new System.EventHandler(this.btnList_Tag_ID_Click);
             // 
             // groupBox8
             // 
@@ -1401,7 +1401,7 @@ namespace R101_UHFDemo
             this.btnKillTag.Name = "btnKillTag";
             this.btnKillTag.Size = new System.Drawing.Size(110, 25);
             this.btnKillTag.Text = "毁灭标签";
-            this.btnKillTag.Click += new System.EventHandler(this.button4_Click);
+            this.btnKillTag.Click += new System.EventHandler(this.btnKillTag_Click);
             // 
             // groupBox10
             // 
@@ -1540,7 +1540,7 @@ namespace R101_UHFDemo
             this.btnReadData.Name = "btnReadData";
             this.btnReadData.Size = new System.Drawing.Size(100, 25);
             this.btnReadData.Text = "读取";
-            this.btnReadData.Click += new System.EventHandler(this.button5_Click);
+            this.btnReadData.Click += new System.EventHandler(this.btnReadData_Click);
             // 
             // btnWriteData
             // 
@@ -1548,7 +1548,7 @@ namespace R101_UHFDemo
             this.btnWriteData.Name = "btnWriteData";
             this.btnWriteData.Size = new System.Drawing.Size(100, 25);
             this.btnWriteData.Text = "写入";
-            this.btnWriteData.Click += new System.EventHandler(this.button6_Click);
+            this.btnWriteData.Click += new System.EventHandler(this.btnWriteData_Click);
             // 
             // btnClearReadWrite
             // 
@@ -1609,7 +1609,7 @@ namespace R101_UHFDemo
             this.rdbPassword_protect.Location = new System.Drawing.Point(10, 18);
             this.rdbPassword_protect.Name = "rdbPassword_protect";
             this.rdbPassword_protect.Text = "密码区";
-            this.rdbPassword_protect.CheckedChanged += new System.EventHandler(this.radioButton9_CheckedChanged);
+            this.rdbPassword_protect.CheckedChanged += new System.EventHandler(this.rdbPassword_protect_CheckedChanged);
             // 
             // rdbEpc_protect
             // 
@@ -1618,7 +1618,7 @@ namespace R101_UHFDemo
             this.rdbEpc_protect.Location = new System.Drawing.Point(100, 18);
             this.rdbEpc_protect.Name = "rdbEpc_protect";
             this.rdbEpc_protect.Text = "EPC区";
-            this.rdbEpc_protect.CheckedChanged += new System.EventHandler(this.radioButton10_CheckedChanged);
+            this.rdbEpc_protect.CheckedChanged += new System.EventHandler(this.rdbEpc_protect_CheckedChanged);
             // 
             // rdbTID_protect
             // 
@@ -1626,7 +1626,7 @@ namespace R101_UHFDemo
             this.rdbTID_protect.Location = new System.Drawing.Point(190, 18);
             this.rdbTID_protect.Name = "rdbTID_protect";
             this.rdbTID_protect.Text = "TID区";
-            this.rdbTID_protect.CheckedChanged += new System.EventHandler(this.radioButton11_CheckedChanged);
+            this.rdbTID_protect.CheckedChanged += new System.EventHandler(this.rdbTID_protect_CheckedChanged);
             // 
             // rdbUser_protect
             // 
@@ -1634,7 +1634,7 @@ namespace R101_UHFDemo
             this.rdbUser_protect.Location = new System.Drawing.Point(280, 18);
             this.rdbUser_protect.Name = "rdbUser_protect";
             this.rdbUser_protect.Text = "用户区";
-            this.rdbUser_protect.CheckedChanged += new System.EventHandler(this.radioButton12_CheckedChanged);
+            this.rdbUser_protect.CheckedChanged += new System.EventHandler(this.rdbUser_protect_CheckedChanged);
             // 
             // groupBox17
             // 
@@ -1696,7 +1696,7 @@ namespace R101_UHFDemo
             this.btnSetProtect.Name = "btnSetProtect";
             this.btnSetProtect.Size = new System.Drawing.Size(110, 28);
             this.btnSetProtect.Text = "设置写保护";
-            this.btnSetProtect.Click += new System.EventHandler(this.button7_Click);
+            this.btnSetProtect.Click += new System.EventHandler(this.btnSetProtect_Click);
             // 
             // TCPConnectDevicesDetailForm
             // 
@@ -1706,7 +1706,7 @@ namespace R101_UHFDemo
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "网口连接多台设备";
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.TCPConnectDevicesDetailForm_FormClosing);
-            this.Load += new System.EventHandler(this.Form1_Load);
+            this.Load += new System.EventHandler(this.TCPConnectDevicesDetailForm_Load);
             this.tabControl1.ResumeLayout(false);
             this.tabPage1.ResumeLayout(false);
             this.tabPage2.ResumeLayout(false);

@@ -548,7 +548,7 @@ namespace R101_UHFDemo
 
         }
 
-        private void button27_Click(object sender, EventArgs e)
+        private void btnDisConnectReader_Click(object sender, EventArgs e)
         {
             disConnectReader();
         }
@@ -750,7 +750,7 @@ namespace R101_UHFDemo
             this.txtWrittenData.Text = "";
         }
 
-        private void radioButton42_CheckedChanged(object sender, EventArgs e)
+        private void rdbTCP_IP_CheckedChanged(object sender, EventArgs e)
         {
         }
 

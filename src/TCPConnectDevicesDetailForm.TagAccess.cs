@@ -361,7 +361,7 @@ namespace R101_UHFDemo
 
  
 
-        private void button3_Click(object sender, EventArgs e)
+        private void btnList_Tag_ID_Click(object sender, EventArgs e)
         {
 
             List_Tag_ID();
@@ -501,7 +501,7 @@ namespace R101_UHFDemo
 
         #region 毁灭标签
 
-        private void button4_Click(object sender, EventArgs e)
+        private void btnKillTag_Click(object sender, EventArgs e)
         {
 
             killTag();
@@ -604,7 +604,7 @@ namespace R101_UHFDemo
 
         #region 读标签数据
 
-        private void button5_Click(object sender, EventArgs e)
+        private void btnReadData_Click(object sender, EventArgs e)
         {
 
             readTagData();
@@ -759,7 +759,7 @@ namespace R101_UHFDemo
 
         #region 写标签数据
 
-        private void button6_Click(object sender, EventArgs e)
+        private void btnWriteData_Click(object sender, EventArgs e)
         {
 
             writeTagData();
@@ -921,7 +921,7 @@ namespace R101_UHFDemo
         #endregion
         #region 锁标签
 
-        private void button7_Click(object sender, EventArgs e)
+        private void btnSetProtect_Click(object sender, EventArgs e)
         {
             setProtect();
         }
@@ -1029,7 +1029,7 @@ namespace R101_UHFDemo
 
         #region 写保护
 
-        private void radioButton9_CheckedChanged(object sender, EventArgs e)
+        private void rdbPassword_protect_CheckedChanged(object sender, EventArgs e)
         {
 
         }
@@ -1037,7 +1037,7 @@ namespace R101_UHFDemo
         /// <summary>
         /// Choosing this area makes all four writeability options selectable again.
         /// </summary>
-        private void radioButton10_CheckedChanged(object sender, EventArgs e)
+        private void rdbEpc_protect_CheckedChanged(object sender, EventArgs e)
         {
             this.rdbWriteable_anyState.Enabled = true;
             this.rdbPermanently_writeable.Enabled = true;
@@ -1045,7 +1045,7 @@ namespace R101_UHFDemo
             this.rdbNever_writeable.Enabled = true;
         }
 
-        private void radioButton11_CheckedChanged(object sender, EventArgs e)
+        private void rdbTID_protect_CheckedChanged(object sender, EventArgs e)
         {
             this.rdbWriteable_anyState.Enabled = true;
             this.rdbPermanently_writeable.Enabled = true;
@@ -1053,7 +1053,7 @@ namespace R101_UHFDemo
             this.rdbNever_writeable.Enabled = true;
         }
 
-        private void radioButton12_CheckedChanged(object sender, EventArgs e)
+        private void rdbUser_protect_CheckedChanged(object sender, EventArgs e)
         {
             this.rdbWriteable_anyState.Enabled = true;
             this.rdbPermanently_writeable.Enabled = true;
@@ -1069,7 +1069,7 @@ namespace R101_UHFDemo
         /// Any exception from updateParam is logged with a timestamp and shown, so it does not
         /// escape the click handler.
         /// </summary>
-        private void button24_Click(object sender, EventArgs e)
+        private void btnSettingstParameter_Click(object sender, EventArgs e)
         {
             try
             {
@@ -1077,7 +1077,7 @@ namespace R101_UHFDemo
             }
             catch (Exception err)
             {
-                NLogHelper.Instance().Error("TCPConnectDevicesDetailForm.updateParam.button24_Click" + err.Message + " At Time " + System.DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
+                NLogHelper.Instance().Error("TCPConnectDevicesDetailForm.updateParam.btnSettingstParameter_Click" + err.Message + " At Time " + System.DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
                 showMessageBox(err.Message);
             }
 

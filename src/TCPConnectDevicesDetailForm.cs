@@ -395,9 +395,9 @@ namespace R101_UHFDemo
                 ControlsChange(this.Controls[0]);
             }
         }
-        private void Form1_Load(object sender, EventArgs e)
+        private void TCPConnectDevicesDetailForm_Load(object sender, EventArgs e)
         {
-            NLogHelper.Instance().Error("TCPConnectDevicesDetailForm.Form1_Load：开始 At Time " + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
+            NLogHelper.Instance().Error("TCPConnectDevicesDetailForm.TCPConnectDevicesDetailForm_Load：开始 At Time " + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
 
             refreshFormText();
             tabControl1.SelectedIndexChanged += new EventHandler(TabControl1_SelectedIndexChanged);
