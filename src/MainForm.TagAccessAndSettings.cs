@@ -387,54 +387,54 @@ namespace R101_UHFDemo
             this.AccessPassWord = BccParityUtil.strToHexByte(strTempAccessPassOrTID);
 			#endregion
 
-			int temp=0;
+			int protect_type=0;
 			// The lock code carries both the bank and the write condition. The four branches are
 			// exclusive, so only one code is sent.
 			if(this.rdbPassword_protect.Checked == true)
 			{//写密码保护
 				if(this.rdbWriteable_anyState.Checked == true)
 				{
-					temp = 0;
+					protect_type = 0;
 				}
 				else if(this.rdbWriteable_securedState.Checked == true)
 				{
 					// Secured-state codes run 0x0A to 0x0D in the same bank order as the any-state
 					// codes 0 to 3. Each is the any-state code plus 0x0A, so the EPC area gives 1
 					// + 0x0A = 0x0B.
-					temp = 0x000A;
+					protect_type = 0x000A;
 				}
 			}
 			else if(this.rdbEpc_protect.Checked == true)
 			{//EPC区保护
 				if(this.rdbWriteable_anyState.Checked == true)
 				{
-					temp = 1;
+					protect_type = 1;
 				}
 				else if(this.rdbWriteable_securedState.Checked == true)
 				{
-					temp = 0x000B;
+					protect_type = 0x000B;
 				}
 			}
 			else if(this.rdbTID_protect.Checked == true)
 			{//TID区保护
 				if(this.rdbWriteable_anyState.Checked == true)
 				{
-					temp = 2;
+					protect_type = 2;
 				}
 				else if(this.rdbWriteable_securedState.Checked == true)
 				{
-					temp = 0x000C;
+					protect_type = 0x000C;
 				}
 			}
 			else if(this.rdbUser_protect.Checked == true)
 			{//USER区保护
 				if(this.rdbWriteable_anyState.Checked == true)
 				{
-					temp = 3;
+					protect_type = 3;
 				}
 				else if(this.rdbWriteable_securedState.Checked == true)
 				{
-					temp = 0x000D;
+					protect_type = 0x000D;
 				}			
 			}
 			// The address stays 0 unless RS485 is selected, and then it comes from the RS485
@@ -444,7 +444,7 @@ namespace R101_UHFDemo
 			{
 				this.RS485Address = System.Convert.ToInt32(this.txt485address.Text.Trim());
 			}
-			if(UHFReader.UHFReader_VC.lockTag(this.listEPC[this.comboBox_selectTag_protect.SelectedIndex].len,this.listEPC[this.comboBox_selectTag_protect.SelectedIndex].id,this.AccessPassWord,temp,RS485Address) == OK)
+			if(UHFReader.UHFReader_VC.lockTag(this.listEPC[this.comboBox_selectTag_protect.SelectedIndex].len,this.listEPC[this.comboBox_selectTag_protect.SelectedIndex].id,this.AccessPassWord,protect_type,RS485Address) == OK)
 			{
 				showMessageBox("设置标签写保护成功!");
 			}
@@ -532,8 +532,8 @@ namespace R101_UHFDemo
             // This is set before validation, so it changes even when a check below returns early.
             this.nidEvent = 11;
 
-            int k, m = 0, n = 0;
-            int timeOut;
+            int k, workMode = 0, readMode = 0;
+            int port;
             string[] ip = new string[4];
             byte[] IPAdd = new byte[4];
             byte[] SubMask = new byte[4];
@@ -546,7 +546,7 @@ namespace R101_UHFDemo
             UHFReader.tagReaderAutoParam parameter_Auto = new UHFReader.tagReaderAutoParam();
 
 
-            timeOut = Convert.ToUInt16(this.txtIpinfo_port.Text);
+            port = Convert.ToUInt16(this.txtIpinfo_port.Text);
             // Each dotted field must hold exactly four parts of 0 to 255. Fewer parts or larger
             // values throw, and btnSettingstParameter_Click catches and reports it. These fields are parsed
             // before power and address are checked, so a bad IP is reported first.
@@ -633,40 +633,40 @@ namespace R101_UHFDemo
             // 0.
             if (this.radioButton_workMode_auto.Checked == true)
             {//当前工作模式为自动模式
-                m = 0x00;
+                workMode = 0x00;
             }
 
             if (this.radioButton_workMode_cmd.Checked == true)
             {//当前工作模式为Cmd模式
-                m = 0x01;
+                workMode = 0x01;
             }
 
             // The tag type flag is 0x04 when checked and 0 otherwise, and it is stored in
             // Reserve9.
             if (this.radioButton_TagType.Checked == true)
             {
-                n = 0x04;
+                readMode = 0x04;
             }
 
-            int temp;
+            int buzzer;
             // Each checkbox sets its own bit: the buzzer sets bit 0 (1) and the RS485 network sets
             // bit 3 (8). With both checked the value is 9.
-            temp = 0x00;
+            buzzer = 0x00;
             if (this.checkBox_Enablebuzzer.Checked == true)
             {
-                temp++;
+                buzzer++;
             }
             if (this.checkBox_RS485_NetWork.Checked == true)
             {
-                temp += 8;
+                buzzer += 8;
             }
             //读卡时间间隔，Tagcn/Tagn, decrease means better efficiency. [10~50]每隔频率
             parameter.BaudRate = (byte)this.comboBoxBaudRate.SelectedIndex;
             parameter.Region = (byte)comboBoxRegion.SelectedIndex;
             parameter.Power = Convert.ToByte(this.txtPower.Text.Trim());
-            parameter.WorkMode = (byte)m;
+            parameter.WorkMode = (byte)workMode;
             parameter.ReaderAddress = Convert.ToByte(this.txtReader_address.Text.Trim());
-            parameter.Reserve9 = (byte)n;
+            parameter.Reserve9 = (byte)readMode;
 
 
             try
@@ -738,15 +738,15 @@ namespace R101_UHFDemo
                 return;
             }
 
-            parameter.EnableBuzzer = (byte)temp;
+            parameter.EnableBuzzer = (byte)buzzer;
             parameter.IP1 = IPAdd[0];
             parameter.IP2 = IPAdd[1];
             parameter.IP3 = IPAdd[2];
             parameter.IP4 = IPAdd[3];
             // The port number goes out big-endian in two bytes. For 4001 (0x0FA1), Port1 is 0x0F
             // and Port2 is 0xA1.
-            parameter.Port1 = (byte)((timeOut >> 8) & 0xFF);
-            parameter.Port2 = (byte)(timeOut & 0xFF);
+            parameter.Port1 = (byte)((port >> 8) & 0xFF);
+            parameter.Port2 = (byte)(port & 0xFF);
             parameter.Gateway1 = GateWay[0];
             parameter.Gateway2 = GateWay[1];
             parameter.Gateway3 = GateWay[2];
@@ -788,43 +788,43 @@ namespace R101_UHFDemo
             #endregion
             #region[配自动参数组参数]
 
-            int Bit = 0;
+            int antenna = 0;
             // The antenna value is 1 when checked and 0 otherwise.
             if (this.checkBox_Ant.Checked == true)
             {//使用哪个端口（ANT） 0为使能相应端口
-                Bit = Bit + 1;
+                antenna = antenna + 1;
             }
 
-            int t = 0, iTemp2 = 0;
+            int outInterface = 0, dataOutStyle = 0;
             // The output interface codes are 0 to 4 in button order. If several are checked, the
             // last one wins.
             if (this.radioButton_OutInterface_RS232.Checked == true)
             {//自动模式下输出的接口232/485/TCP-IP/Wiegand26
-                t = 0;
+                outInterface = 0;
             }
             if (this.radioButton_OutInterface_RS485.Checked == true)
             {
-                t = 1;
+                outInterface = 1;
             }
             if (this.radioButton_OutInterface_TCP_IP.Checked == true)
             {
-                t = 2;
+                outInterface = 2;
             }
             if (this.radioButton_OutInterface_CAN.Checked == true)
             {
-                t = 3;
+                outInterface = 3;
             }
             if (this.radioButton33.Checked == true)
             {
-                t = 4;
+                outInterface = 4;
             }
             if (this.radioButton_OutMode_simple.Checked == true)
             {//自动模式下输出的协议
-                iTemp2 = 0;
+                dataOutStyle = 0;
             }
             if (this.radioButton_OutMode_standard.Checked == true)
             {
-                iTemp2 = 1;
+                dataOutStyle = 1;
             }
 
             int iAutoMode = 0;
@@ -840,7 +840,7 @@ namespace R101_UHFDemo
             int listLenght = 0;
             int reportMode = 0;
             int reportFilter = 0;
-            int triggerMode = 0;
+            int triggerLevel = 0;
             // The text is clamped to 255 first so that Convert.ToByte below does not overflow.
             if (Convert.ToInt32(this.txtLenofList.Text) > 255)
             {
@@ -880,15 +880,15 @@ namespace R101_UHFDemo
             //触发方式
             if (radioButton47.Checked == true)
             {
-                triggerMode = 0;
+                triggerLevel = 0;
             }
             if (radioButton48.Checked == true)
             {
-                triggerMode = 1;
+                triggerLevel = 1;
             }
             parameter_Auto.AutoMode = (byte)iAutoMode;
-            // temp is at most 9 here, so temp >> 8 is 0.
-            parameter_Auto.Reserve2 = (byte)(temp >> 8);
+            // buzzer is at most 9 here, so buzzer >> 8 is 0.
+            parameter_Auto.Reserve2 = (byte)(buzzer >> 8);
             if (this.combReadDuration.Text.Trim().Length > 0)
             {
                 parameter.ReadDuration = byte.Parse(this.combReadDuration.Text.Trim());
@@ -901,11 +901,11 @@ namespace R101_UHFDemo
             // the low byte holds the whole value.
             parameter_Auto.Reserve5 = (byte)((listLenght >> 8) & 0xFF);
             parameter_Auto.Reserve6 = (byte)listLenght;
-            parameter_Auto.OutInterface = (byte)t;
-            parameter_Auto.OutputManner = (byte)iTemp2;
+            parameter_Auto.OutInterface = (byte)outInterface;
+            parameter_Auto.OutputManner = (byte)dataOutStyle;
             parameter_Auto.Report_Interval = Convert.ToByte(this.textBox12.Text);
             parameter_Auto.Report_Condition = (byte)reportFilter;
-            parameter_Auto.Antenna = (byte)Bit;
+            parameter_Auto.Antenna = (byte)antenna;
             parameter_Auto.TriggerMode = (byte)reportMode;
 
             //触发延时100ms
@@ -913,9 +913,9 @@ namespace R101_UHFDemo
             //触发合并时间默认20ms
             parameter_Auto.Reserve9 = Convert.ToByte(this.textBox31.Text);
             parameter_Auto.Reserve11 = Convert.ToByte(this.textBox33.Text);
-            // The trigger mode choice from radioButton47/48 is carried in Reserve12.
-            parameter_Auto.Reserve12 = (byte)triggerMode;
-            int timeOutValue = Convert.ToInt32(this.textBox44.Text);
+            // The trigger level choice from radioButton47/48 is carried in Reserve12.
+            parameter_Auto.Reserve12 = (byte)triggerLevel;
+            int autoHostPort = Convert.ToInt32(this.textBox44.Text);
             string[] arrIp = this.textBox43.Text.Split('.');//ip
             parameter_Auto.HostIP1 = Convert.ToByte(arrIp[0]);
             parameter_Auto.HostIP2 = Convert.ToByte(arrIp[1]);
@@ -923,10 +923,10 @@ namespace R101_UHFDemo
             parameter_Auto.HostIP4 = Convert.ToByte(arrIp[3]);
             // The host port is split the same way as the basic port: high byte first, then low
             // byte.
-            parameter_Auto.Port1 = (byte)((timeOutValue >> 8) & 0xFF);
-            parameter_Auto.Port2 = (byte)(timeOutValue & 0xFF);
+            parameter_Auto.Port1 = (byte)((autoHostPort >> 8) & 0xFF);
+            parameter_Auto.Port2 = (byte)(autoHostPort & 0xFF);
             // The host port is kept on the form as well as written into the parameter block.
-            this.AutoPort = timeOutValue;
+            this.AutoPort = autoHostPort;
             if (this.checkBox21.Checked == true)
             {
                 parameter_Auto.Reserve32 = 1;

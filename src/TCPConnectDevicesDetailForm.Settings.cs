@@ -22,7 +22,7 @@ namespace R101_UHFDemo
             int i, j;
 
             int workMode = 0, readMode = 0;
-            int interfaceNumber;
+            int port;
 
             string[] temp = new string[4];
             byte[] ip = new byte[4];
@@ -34,7 +34,7 @@ namespace R101_UHFDemo
             UHFReader.tagReaderAutoParam tagReaderAutoParam = new UHFReader.tagReaderAutoParam();
             // Convert.ToUInt16 takes ports 0 to 65535; larger text throws. The value is later split
             // into a high and a low byte.
-            interfaceNumber = Convert.ToUInt16(txtIpinfo_port.Text);
+            port = Convert.ToUInt16(txtIpinfo_port.Text);
 
             // Each address needs at least four dot-separated parts, each 0 to 255. Parts after the
             // fourth are ignored.
@@ -252,8 +252,8 @@ namespace R101_UHFDemo
             tagReaderParam.IP4 = ip[3];
             // Port in big-endian order. For example, 4001 = 0x0FA1 gives Port1 0x0F and Port2
             // 0xA1.
-            tagReaderParam.Port1 = (byte)((interfaceNumber >> 8) & 0xff);
-            tagReaderParam.Port2 = (byte)(interfaceNumber & 0xff);
+            tagReaderParam.Port1 = (byte)((port >> 8) & 0xff);
+            tagReaderParam.Port2 = (byte)(port & 0xff);
             tagReaderParam.Gateway1 = gateway[0];
             tagReaderParam.Gateway2 = gateway[1];
             tagReaderParam.Gateway3 = gateway[2];
@@ -287,34 +287,33 @@ namespace R101_UHFDemo
             }
 
 
-            int intervaltime, readAntenna, dataOutStyle;
+            int intervaltime, outInterface, dataOutStyle;
 
             intervaltime = 0;
 
-            readAntenna = 0;
+            outInterface = 0;
             dataOutStyle = 0;
-            // Despite its name, readAntenna holds the output-interface code: RS232 0, RS485 1,
-            // TCP/IP 2, CAN 3, radioButton33 4. If several are checked, the last matching test
-            // wins.
+            // The output-interface code: RS232 0, RS485 1, TCP/IP 2, CAN 3, radioButton33 4. If
+            // several are checked, the last matching test wins.
             if (radioButton_OutInterface_RS232.Checked)
             {
-                readAntenna = 0;
+                outInterface = 0;
             }
             if (radioButton_OutInterface_RS485.Checked)
             {
-                readAntenna = 1;
+                outInterface = 1;
             }
             if (radioButton_OutInterface_TCP_IP.Checked)
             {
-                readAntenna = 2;
+                outInterface = 2;
             }
             if (radioButton_OutInterface_CAN.Checked)
             {
-                readAntenna = 3;
+                outInterface = 3;
             }
             if (radioButton33.Checked)
             {
-                readAntenna = 4;
+                outInterface = 4;
             }
 
             // Simple output is coded 0 and standard output is coded 1.
@@ -382,14 +381,14 @@ namespace R101_UHFDemo
             }
             // Trigger state is sent as 0 or 255, not as 0 or 1.
             triggerState = triggerState * 255;
-            int highBaud = 0;
+            int triggerLevel = 0;
             if (radioButton47.Checked)
             {
-                highBaud = 0;
+                triggerLevel = 0;
             }
             if (radioButton48.Checked)
             {
-                highBaud = 1;
+                triggerLevel = 1;
             }
 
             tagReaderAutoParam.AutoMode = (byte)autoMode;
@@ -408,7 +407,7 @@ namespace R101_UHFDemo
             // Reserve5 is always 0.
             tagReaderAutoParam.Reserve5 = (byte)(lengthOfNumberRead >> 8);
             tagReaderAutoParam.Reserve6 = (byte)(lengthOfNumberRead);
-            tagReaderAutoParam.OutInterface = (byte)readAntenna;
+            tagReaderAutoParam.OutInterface = (byte)outInterface;
             tagReaderAutoParam.OutputManner = (byte)dataOutStyle;
             // The raw byte conversion of these text boxes accepts only 0 to 255; anything else
             // throws out of this method.
@@ -421,11 +420,11 @@ namespace R101_UHFDemo
             tagReaderAutoParam.Reserve9 = Convert.ToByte(textBox31.Text);
             tagReaderAutoParam.Reserve11 = Convert.ToByte(textBox33.Text);
 
-            tagReaderAutoParam.Reserve12 = (byte)highBaud;
+            tagReaderAutoParam.Reserve12 = (byte)triggerLevel;
 
             // The host port is parsed as Int32, but only its low 16 bits reach the reader. For
             // example, 70000 = 0x11170 gives Port1 0x11 and Port2 0x70.
-            interfaceNumber = Convert.ToInt32(textBox44.Text);
+            port = Convert.ToInt32(textBox44.Text);
 
             // Host IP needs at least four dot-separated parts, each 0 to 255.
             temp = textBox43.Text.Split(new char[] { '.' });
@@ -433,11 +432,11 @@ namespace R101_UHFDemo
             tagReaderAutoParam.HostIP2 = Convert.ToByte(temp[1]);
             tagReaderAutoParam.HostIP3 = Convert.ToByte(temp[2]);
             tagReaderAutoParam.HostIP4 = Convert.ToByte(temp[3]);
-            tagReaderAutoParam.Port1 = (byte)((interfaceNumber >> 8) & 0xff);
-            tagReaderAutoParam.Port2 = (byte)(interfaceNumber & 0xff);
+            tagReaderAutoParam.Port1 = (byte)((port >> 8) & 0xff);
+            tagReaderAutoParam.Port2 = (byte)(port & 0xff);
 
             // AutoPort keeps the full parsed value, not the 16 bits sent to the reader.
-            this.AutoPort = interfaceNumber;
+            this.AutoPort = port;
            
             // Each of these check boxes maps to a 1/0 flag in the automatic block.
             if (checkBox21.Checked)

@@ -37,9 +37,9 @@ namespace R101_UHFDemo
 
             // Reserve5 is the high byte and Reserve6 the low byte of a 16-bit list length. For
             // example, 0x01 and 0x2C give 256 + 44 = 300.
-            int m = AutoParam.Reserve5;
-            m = (m << 8) + AutoParam.Reserve6;
-            txtLenofList.Text = m.ToString();
+            int listLength = AutoParam.Reserve5;
+            listLength = (listLength << 8) + AutoParam.Reserve6;
+            txtLenofList.Text = listLength.ToString();
 
 
 
@@ -182,10 +182,10 @@ namespace R101_UHFDemo
             this.textBox43.Text += AutoParam.HostIP4.ToString();
             // Port1 is the high byte and Port2 the low byte. For example, 0x1F and 0x90 give 8080.
             // The result is also kept in AutoPort for later use.
-            int t = AutoParam.Port1;
-            t = (t << 8) + AutoParam.Port2;
-            textBox44.Text = t.ToString();
-            AutoPort = t;
+            int port = AutoParam.Port1;
+            port = (port << 8) + AutoParam.Port2;
+            textBox44.Text = port.ToString();
+            AutoPort = port;
 
         }
 
