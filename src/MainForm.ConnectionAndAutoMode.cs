@@ -139,7 +139,7 @@ namespace R101_UHFDemo
                 txtIpinfo_mac.Text = MAC1;
                 // Region is used directly as the list index, so the combo items must follow the
                 // reader's region numbering.
-                comboBoxRegion.SelectedIndex = (int)pTagReaderBasic.Region;
+                comboBoxRegion.SelectedIndex = pTagReaderBasic.Region;
 
 
                 // The address is read again because the second SDK call may address a different

@@ -565,7 +565,6 @@ namespace R101_UHFDemo
             {
                 GateWay[k] = Convert.ToByte(ip[k]);
             }
-            strMAC = "";
             strMAC = this.txtIpinfo_mac.Text;
             for (k = 0; k < 6; k++)
             {

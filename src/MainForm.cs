@@ -416,8 +416,8 @@ namespace R101_UHFDemo
         /// </summary>
         protected void ControlsChangeInit(Control CrlContainer)
         {
-            scaleX = Convert.ToDouble(CrlContainer.Width / formWidth);
-            scaleY = Convert.ToDouble(CrlContainer.Height / formHeight);
+            scaleX = CrlContainer.Width / formWidth;
+            scaleY = CrlContainer.Height / formHeight;
         }
 
         /// <summary>
@@ -462,9 +462,8 @@ namespace R101_UHFDemo
                     }
                 }
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string temp = ex.Message.ToString();
             }
         }
 
@@ -841,11 +840,11 @@ namespace R101_UHFDemo
                 IntPtr current = pTagListEx;
                 for (int i = 0; i < count; i++)
                 {
-                    temp = (EPC)Marshal.PtrToStructure((System.IntPtr)current, typeof(EPC));
+                    temp = (EPC)Marshal.PtrToStructure(current, typeof(EPC));
                     listEpc.Add(temp);
                     // Stepping through Int64 keeps the pointer arithmetic valid in both 32 and
                     // 64-bit processes.
-                    current = (IntPtr)(((IntPtr)current).ToInt64() + size);
+                    current = (IntPtr)(current.ToInt64() + size);
                 }
                 NLogHelper.Instance().Info("RfidGetTagIDs:成功 At Time " + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
             }

@@ -19,7 +19,7 @@ namespace R101_UHFDemo
             {
                 return;
             }
-            int i, j;
+            int i;
 
             int workMode = 0, readMode = 0;
             int port;
@@ -57,7 +57,6 @@ namespace R101_UHFDemo
                 gateway[i] = Convert.ToByte(temp[i]);
             }
 
-            s = "";
             s = txtIpinfo_mac.Text;
 
 
@@ -161,7 +160,7 @@ namespace R101_UHFDemo
 
             if (checkBox_RS485_NetWork.Checked)
             {
-                buzzer = buzzer + (int)0x8;
+                buzzer = buzzer + 0x8;
             }
             // Baud rate and region are sent as list positions, so the order of the combo items
             // must match the reader's codes.
@@ -644,7 +643,6 @@ namespace R101_UHFDemo
             }
             for (i = 0; i < 3; i++)
             {
-                int temp = ComMode;
                 if (res == OK)
                 {
                     break;
@@ -665,7 +663,6 @@ namespace R101_UHFDemo
             int len = 0;
             for (i = 0; i < 3; i++)
             {
-                int temp = ComMode;
                 if (res == OK)
                 {
                     break;
@@ -735,12 +732,10 @@ namespace R101_UHFDemo
 
         private void radioButton_workMode_cmd_CheckedChanged(object sender, EventArgs e)
         {
-            bool bo = radioButton_workMode_cmd.Checked;
         }
 
         private void radioButton_workMode_auto_CheckedChanged(object sender, EventArgs e)
         {
-            bool bo = radioButton_workMode_auto.Checked;
         }
 
         private void btnClearReadWrite_Click(object sender, EventArgs e)
@@ -868,7 +863,7 @@ namespace R101_UHFDemo
                             return;
                         }
                     }
-                    catch (Exception ee1)
+                    catch (Exception)
                     {
                         showMessageBox("Q值输入有误，应输入0到15的整数");
                         return;
@@ -891,7 +886,7 @@ namespace R101_UHFDemo
                         return;
                     }
                 }
-                catch (Exception ee1)
+                catch (Exception)
                 {
                     showMessageBox("Session输入有误，应输入0到3的整数");
                     return;
@@ -1023,7 +1018,7 @@ namespace R101_UHFDemo
                         return;
                     }
                 }
-                catch (Exception ee1)
+                catch (Exception)
                 {
                     showMessageBox("CAN ID输入有误，请输入大于0整数");
                     return;
@@ -1133,7 +1128,7 @@ namespace R101_UHFDemo
                         return;
                     }
                 }
-                catch (Exception ee1)
+                catch (Exception)
                 {
                     txtFrequency.Focus();
                     showMessageBox("定频频率输入有误，请输入整数");

@@ -422,7 +422,7 @@ namespace R101_UHFDemo
                     return;
                 }
             }
-            catch (Exception err)
+            catch (Exception)
             {
                 showMessageBox("【数据起始地址】格式输入错误", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 txtAddress_Tag_Data.Focus();
@@ -446,7 +446,7 @@ namespace R101_UHFDemo
                     return;
                 }
             }
-            catch (Exception err)
+            catch (Exception)
             {
                 showMessageBox("【数据长度】格式输入错误", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 txtLength_Tag_Data.Focus();
@@ -470,7 +470,7 @@ namespace R101_UHFDemo
             {
                 mask_64 = BccParityUtil.strToHexByte(str_selectData);
             }
-            catch (Exception err)
+            catch (Exception)
             {
                 txtTag_Data.Focus();
                 showMessageBox("【被选择的数据】，格式输入错误", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -530,7 +530,7 @@ namespace R101_UHFDemo
             {
                 long accpasstemp = long.Parse(str_accpass);
             }
-            catch (Exception err)
+            catch (Exception)
             {
                 showMessageBox("毁灭密码格式输入错误，请输入8位数字!", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 txtKiller_PassWord.Focus();
@@ -653,7 +653,7 @@ namespace R101_UHFDemo
                     return;
                 }
             }
-            catch (Exception err)
+            catch (Exception)
             {
                 showMessageBox("【数据起始地址】格式输入错误", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 txtAddress_TagData.Focus();
@@ -685,7 +685,7 @@ namespace R101_UHFDemo
                     return;
                 }
             }
-            catch (Exception err)
+            catch (Exception)
             {
                 showMessageBox("【数据长度】格式输入错误", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 txtLengthTagData.Focus();
@@ -706,7 +706,7 @@ namespace R101_UHFDemo
                 // the hex conversion below.
                 long accpasstemp = long.Parse(str_accpass);
             }
-            catch (Exception err)
+            catch (Exception)
             {
                 showMessageBox("访问密码格式输入错误，请输入8位数字!", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 txtAccessPassword.Focus();
@@ -804,7 +804,7 @@ namespace R101_UHFDemo
                     return;
                 }
             }
-            catch (Exception err)
+            catch (Exception)
             {
                 showMessageBox("【数据起始地址】格式输入错误", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 txtAddress_TagData.Focus();
@@ -836,7 +836,7 @@ namespace R101_UHFDemo
                     return;
                 }
             }
-            catch (Exception err)
+            catch (Exception)
             {
                 showMessageBox("【数据长度】格式输入错误", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 txtLengthTagData.Focus();
@@ -855,7 +855,7 @@ namespace R101_UHFDemo
             {
                 long accpasstemp = long.Parse(str_accpass);
             }
-            catch (Exception err)
+            catch (Exception)
             {
                 showMessageBox("访问密码格式输入错误，请输入8位数字!", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 txtAccessPassword.Focus();
@@ -903,7 +903,7 @@ namespace R101_UHFDemo
             {
                 myWriteData = BccParityUtil.strToHexByte(str_writedata);
             }
-            catch (Exception err)
+            catch (Exception)
             {
 
                 txtWrittenData.Focus();
@@ -950,7 +950,7 @@ namespace R101_UHFDemo
             {
                 long accpasstemp = long.Parse(str_accpass);
             }
-            catch (Exception err)
+            catch (Exception)
             {
                 showMessageBox("访问密码格式输入错误，请输入8位数字!", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 txtAccess_PassWord.Focus();

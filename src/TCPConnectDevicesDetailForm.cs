@@ -378,9 +378,8 @@ namespace R101_UHFDemo
                     }
                 }
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                ex.Message.ToString();
                 return;
             }
             
