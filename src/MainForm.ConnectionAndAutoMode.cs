@@ -1,18 +1,11 @@
 using System;
-using System.Collections.Concurrent;
 using System.Collections.Generic;
-using System.Data;
-using System.Drawing;
-using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 using Common;
-using System.IO;
-using Newtonsoft.Json;
-using System.Net.NetworkInformation;
 
 namespace R101_UHFDemo
 {

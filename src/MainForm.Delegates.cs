@@ -1,9 +1,4 @@
 using System.Windows.Forms;
-using System.Net.Sockets;
-using System.Timers;
-using Newtonsoft.Json;
-using Newtonsoft.Json.Linq;
-using System.Net.NetworkInformation;
 
 namespace R101_UHFDemo
 {

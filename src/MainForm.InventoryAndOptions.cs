@@ -1,9 +1,7 @@
 using System;
-using System.Linq;
 using System.Net.Sockets;
 using System.Threading;
 using System.Windows.Forms;
-using System.IO.Ports;
 using UHFReader;
 using Common;
 

@@ -1,8 +1,5 @@
 using System;
-using System.Drawing;
 using System.Windows.Forms;
-using System.Threading;
-using UHFReader;
 using Common;
 
 namespace R101_UHFDemo

@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
-using System.Drawing;
-using System.Linq;
 using System.Reflection;
 using System.Runtime.InteropServices;
 using System.Threading;
@@ -12,7 +10,6 @@ using Common;
 using System.Net.Sockets;
 using System.Net;
 using System.IO.Ports;
-using System.Resources;
 
 namespace R101_UHFDemo
 {

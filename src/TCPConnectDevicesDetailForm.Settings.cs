@@ -1,6 +1,4 @@
 using System;
-using System.Drawing;
-using System.IO.Ports;
 using System.Windows.Forms;
 
 namespace R101_UHFDemo

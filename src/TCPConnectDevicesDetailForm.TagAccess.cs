@@ -1,6 +1,4 @@
 using System;
-using System.CodeDom;
-using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using UHFReader;

@@ -1,12 +1,9 @@
 using System;
 using System.Collections.Generic;
-using System.Drawing;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
-using System.Net.NetworkInformation;
 using System.Net.Sockets;
 using System.Threading;
-using Microsoft.Win32;
 using Common;
 
 namespace R101_UHFDemo
