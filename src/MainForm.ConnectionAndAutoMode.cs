@@ -945,8 +945,7 @@ namespace R101_UHFDemo
                         {
                             RS485Address = Convert.ToInt32(txt485address.Text.Trim());
                         }
-                        // This call is compared with 0, not with OK.
-                        if (UHFReader.UHFReader_VC.turnOnAutoMode(true, RS485Address) == 0)
+                        if (UHFReader.UHFReader_VC.turnOnAutoMode(true, RS485Address) == OK)
                         {
                             // The flag is set before startAuto, so the tab lock is already active
                             // when listening begins.

@@ -256,7 +256,7 @@ namespace R101_UHFDemo
                         int result = UHFReader_VC.turnOnAutoMode(false, RS485Address);
                         // isTurnOnAuto is cleared only when the reader confirms the change. A
                         // failure is logged and leaves the flag set.
-                        if (result == 0)
+                        if (result == OK)
                         {
                             isTurnOnAuto = false;
                         }
@@ -451,7 +451,7 @@ namespace R101_UHFDemo
                 }
                 InvParam pParam = new InvParam();
                 res = UHFReader_VC.getInvParam(ref pParam, RS485Address);
-                if (res == 0)
+                if (res == OK)
                 {
                     txtInitQ.Text = pParam.InitQ + "";
                     txtSession.Text = pParam.Session + "";
@@ -593,7 +593,7 @@ namespace R101_UHFDemo
                 }
 
                 res = UHFReader_VC.setInvParam(ref pParam, RS485Address);
-                if (res == 0)
+                if (res == OK)
                 {
                     showMessageBox("设置多标签盘存参数成功");
                 }
@@ -676,7 +676,7 @@ namespace R101_UHFDemo
                 // The returned direction and level are used directly as combo box indexes. A value
                 // past the end of either list throws, and the catch reports it.
                 res = UHFReader_VC.getGpio(iGpioNumber, out iLevel, out iDirection, RS485Address);
-                if (res == 0)
+                if (res == OK)
                 {
                     combGPIO_direction.SelectedIndex = iDirection;
                     combGPIO_level.SelectedIndex = iLevel;
@@ -718,7 +718,7 @@ namespace R101_UHFDemo
                 int iLevel = combGPIO_level.SelectedIndex;
                 int iDirection = combGPIO_direction.SelectedIndex;
                 res = UHFReader_VC.setGpio(iGpioNumber, iLevel, iDirection, RS485Address);
-                if (res == 0)
+                if (res == OK)
                 {
                     combGPIO_direction.SelectedIndex = iDirection;
                     combGPIO_level.SelectedIndex = iLevel;
@@ -790,7 +790,7 @@ namespace R101_UHFDemo
                 string message = "";
                 // The baud rate is sent only after the CAN ID is set successfully. Both results
                 // are joined into one message.
-                if (res == 0)
+                if (res == OK)
                 {
                     message = LanguageHelper.GetCurrentLanguage("设置CAN ID参数成功");
                     RS485Address = 0;
@@ -802,7 +802,7 @@ namespace R101_UHFDemo
                     // value as an index too. The list order must match the reader's baud rate
                     // codes.
                     res = UHFReader_VC.setCanBaudRate(comboBoxCAN_BaudRate.SelectedIndex, RS485Address);
-                    if (res == 0)
+                    if (res == OK)
                     {
                         message += LanguageHelper.GetCurrentLanguage(" 设置CAN波特率成功 ");
                     }
@@ -849,13 +849,13 @@ namespace R101_UHFDemo
                 }
                 res = UHFReader_VC.getCanId(out canID, RS485Address);
                 string message = "";
-                if (res == 0)
+                if (res == OK)
                 {
                     message = LanguageHelper.GetCurrentLanguage("获取CAN ID成功 ");
                     txtCAN_ID.Text = canID + "";
                     int canBaudRate = 0;
                     res = UHFReader_VC.getCanBaudRate(out canBaudRate, RS485Address);
-                    if (res == 0)
+                    if (res == OK)
                     {
                         comboBoxCAN_BaudRate.SelectedIndex = canBaudRate;
                         message += LanguageHelper.GetCurrentLanguage(" 获取CAN波特率成功 ");
@@ -926,7 +926,7 @@ namespace R101_UHFDemo
                 }
 
                 res = UHFReader_VC.setFrequency(frequency, RS485Address);
-                if (res == 0)
+                if (res == OK)
                 {
                     showMessageBox("定频频率设置成功");
                 }
@@ -987,7 +987,7 @@ namespace R101_UHFDemo
                 btnList_Tag_ID.Enabled = false;
                 btnInventory.Enabled = false;
                 btnInventoryContinue.Enabled = false;
-                if (UHFReader_VC.inventory(ref epc, 500, RS485Address) == 0)
+                if (UHFReader_VC.inventory(ref epc, 500, RS485Address) == OK)
                 {
                     addNewTag(epc);
                 }
@@ -1121,7 +1121,7 @@ namespace R101_UHFDemo
                 btnInventoryContinue.Enabled = false;
                 // The polling and timer threads start only after the reader accepts the start
                 // command.
-                if (UHFReader_VC.inventoryStart(RS485Address) == 0)
+                if (UHFReader_VC.inventoryStart(RS485Address) == OK)
                 {
                     startContinue();
                 }
@@ -1227,7 +1227,7 @@ namespace R101_UHFDemo
                 }
                 // Local threads are torn down only when the reader confirms the stop. On failure
                 // they keep running and the buttons stay disabled.
-                if (UHFReader_VC.inventoryStop(RS485Address) == 0)
+                if (UHFReader_VC.inventoryStop(RS485Address) == OK)
                 {
                     enableReadTagIDsThread = false;
                     // The 300 ms wait covers one sleep of either loop, so both can see the cleared

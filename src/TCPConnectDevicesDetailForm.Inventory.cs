@@ -106,7 +106,7 @@ namespace R101_UHFDemo
                 btnInventoryContinue.Enabled = false;
 
 
-                if (r101l_api.inventoryStart(currentDeviceModel.FD, currentDeviceModel.ID) != 0)
+                if (r101l_api.inventoryStart(currentDeviceModel.FD, currentDeviceModel.ID) != OK)
                 {
                     btnList_Tag_ID.Enabled = true;
                     btnInventory.Enabled = true;
@@ -138,7 +138,7 @@ namespace R101_UHFDemo
                     return;
                 }
 
-                if (r101l_api.inventoryStop(currentDeviceModel.FD, currentDeviceModel.ID) != 0)
+                if (r101l_api.inventoryStop(currentDeviceModel.FD, currentDeviceModel.ID) != OK)
                 {
                     if (this.isShowError)
                     {

@@ -794,7 +794,7 @@ namespace R101_UHFDemo
                 // pParam is replaced before each read, so earlier values are not carried over.
                 pParam = new UHFReader.InvParam();
                 res = UHFReader.r101l_api.getInvParam(currentDeviceModel.FD, currentDeviceModel.ID);
-                if (res != 0)
+                if (res != OK)
                 {
                     showMessageBox("获取多标签盘存参数失败 接口调用失败");
 
@@ -899,7 +899,7 @@ namespace R101_UHFDemo
                     pParam.Q_status = 0;
                 }
                 res = UHFReader.r101l_api.setInvParam(currentDeviceModel.FD, ref pParam, currentDeviceModel.ID);
-                if (res != 0)
+                if (res != OK)
                 {
                     showMessageBox("设置多标签盘存参数 接口调用失败");
 
@@ -942,7 +942,7 @@ namespace R101_UHFDemo
 
                 res = UHFReader.r101l_api.getGpio(currentDeviceModel.FD, ref st_gpio, currentDeviceModel.ID);
 
-                if (res != 0)
+                if (res != OK)
                     showMessageBox("获取GPIO参数 接口调用失败");
             }
             catch (Exception ee)
@@ -975,7 +975,7 @@ namespace R101_UHFDemo
                 st_gpio.direction = iDirection;
 
                 res = UHFReader.r101l_api.setGpio(currentDeviceModel.FD, ref st_gpio, currentDeviceModel.ID);
-                if (res != 0)
+                if (res != OK)
                     showMessageBox("设置GPIO参数 接口调用失败");
             }
             catch (Exception ee)
@@ -1031,14 +1031,14 @@ namespace R101_UHFDemo
 
                 res = UHFReader.r101l_api.setCanId(currentDeviceModel.FD, tempCANID, currentDeviceModel.ID);
                 string worningInfo = "";
-                if (res != 0)
+                if (res != OK)
                 {
                     worningInfo = LanguageHelper.GetCurrentLanguage("设置CAN ID参数 接口调用失败");
                 }
                 else
                 {
                     res = UHFReader.r101l_api.setCanBaudRate(currentDeviceModel.FD, comboBoxCAN_BaudRate.SelectedIndex, currentDeviceModel.ID);
-                    if (res != 0)
+                    if (res != OK)
                     {
                         worningInfo = worningInfo + " " + LanguageHelper.GetCurrentLanguage("设置CAN波特率 接口调用失败");
                     }
@@ -1072,14 +1072,14 @@ namespace R101_UHFDemo
                 string worningInfo = "";
 
                 res = UHFReader.r101l_api.getCanId(currentDeviceModel.FD, currentDeviceModel.ID);
-                if (res != 0)
+                if (res != OK)
                 {
                     worningInfo = LanguageHelper.GetCurrentLanguage("获取CAN ID失败 调用接口失败");
                 }
                 else
                 {
                     res = UHFReader.r101l_api.getCanBaudRate(currentDeviceModel.FD, currentDeviceModel.ID);
-                    if (res != 0)
+                    if (res != OK)
                     {
                         worningInfo = worningInfo + " " + LanguageHelper.GetCurrentLanguage("获取CAN波特率失败 调用接口失败");
                     }
@@ -1134,7 +1134,7 @@ namespace R101_UHFDemo
                 }
 
                 res = UHFReader.r101l_api.setFrequency(currentDeviceModel.FD, tempFrequency,currentDeviceModel.ID);
-                if (res != 0)
+                if (res != OK)
                 {
                     showMessageBox("定频频率设置 接口调用失败");
                 }
@@ -1174,7 +1174,7 @@ namespace R101_UHFDemo
                 this.btnInventory.Enabled = false;
                 this.btnInventoryContinue.Enabled = false;
 
-                if (UHFReader.r101l_api.inventoryOnce(currentDeviceModel.FD, currentDeviceModel.ID) != 0)
+                if (UHFReader.r101l_api.inventoryOnce(currentDeviceModel.FD, currentDeviceModel.ID) != OK)
                 {
                     showMessageBox("单次寻卡失败");
                 }
