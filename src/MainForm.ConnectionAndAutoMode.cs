@@ -606,7 +606,7 @@ namespace R101_UHFDemo
                     }
                     catch (Exception ex)
                     {
-                        NLogHelper.Instance().Error("WairtTransferToMoreDevices:" + ex.Message + " At Time " + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
+                        NLogHelper.Instance().Error("WaitTransferToMoreDevices:" + ex.Message + " At Time " + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
                     }
                 }));
 
@@ -617,7 +617,7 @@ namespace R101_UHFDemo
             }
             catch (Exception ex)
             {
-                NLogHelper.Instance().Error("WairtTransferToMoreDevices异常:" + ex.Message + " At Time " + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
+                NLogHelper.Instance().Error("WaitTransferToMoreDevices异常:" + ex.Message + " At Time " + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
             }
         }
 
@@ -1053,7 +1053,7 @@ namespace R101_UHFDemo
                         // The backlog of 20 only limits connections waiting to be accepted, not
                         // how many are served.
                         socketServer.Listen(20); //监听数，接收的最大数量;
-                        lisner = new TcpListener(serverpoint);
+                        listener = new TcpListener(serverpoint);
                         socketServer.BeginAccept(new AsyncCallback(BeginConnection), socketServer);
                     }
                 }

@@ -324,9 +324,9 @@ namespace R101_UHFDemo
 
                 try
                 {
-                    if (lisner != null)
+                    if (listener != null)
                     {
-                        lisner.Stop();
+                        listener.Stop();
                     }
                     if (socketServer != null)
                     {

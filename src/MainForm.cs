@@ -107,7 +107,7 @@ namespace R101_UHFDemo
         private Thread readTagIDsTimerThread;
         private bool enableReadTagIDsThread;
         private bool isBusy;
-        private TcpListener lisner;
+        private TcpListener listener;
         private bool SerialPortRuning;
         private InvParam pParam;
         private int totalCount;

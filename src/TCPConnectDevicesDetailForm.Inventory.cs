@@ -34,8 +34,8 @@ namespace R101_UHFDemo
                         listView1.Items[index].SubItems[3].Text = "" + pEpc.rssi;
                         // The read count adds to the number shown in the row, so the displayed
                         // text is the running total for that tag.
-                        int c1 = Convert.ToInt32(listView1.Items[index].SubItems[4].Text) + pEpc.count;
-                        listView1.Items[index].SubItems[4].Text = "" + c1;
+                        int count = Convert.ToInt32(listView1.Items[index].SubItems[4].Text) + pEpc.count;
+                        listView1.Items[index].SubItems[4].Text = "" + count;
                     }
                     else
                     {

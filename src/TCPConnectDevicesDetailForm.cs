@@ -643,17 +643,15 @@ namespace R101_UHFDemo
                             showMessageBox("读标签失败");
                             return;
                         }
-                        Int32 m_nLen1;
                         // The length is the one the reply carries, whatever the text box holds
                         // when it arrives.
-                        m_nLen1 = length;
-                        byte[] recebuffer1 = new byte[Math.Max(256, m_nLen1)];
-                        Marshal.Copy(data_IntPtr, recebuffer1, 0, m_nLen1);
+                        byte[] recebuffer1 = new byte[Math.Max(256, length)];
+                        Marshal.Copy(data_IntPtr, recebuffer1, 0, length);
                         string m_display;
                         m_display = BccParityUtil.ToHexString2Format(recebuffer1, "");
                         // Each byte becomes two hex characters, so 4 bytes keep the first 8
                         // characters, and the zero tail of the buffer is cut off.
-                        m_display = m_display.Substring(0, m_nLen1 * 2);
+                        m_display = m_display.Substring(0, length * 2);
                         listBox1.Items.Add(m_display);
                     }
                     else if (cmd == Cmd.WRITE_TAG_CMD)
